@@ -7,14 +7,12 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 
-using Windows.Devices.Radios;
 using ScottPlot;
 using ScottPlot.Plottable;
 using ScottPlot.Control;
 
 using CyroNix;
 using CyroNix.Common;
-using CyroNix.Comm;
 
 namespace CalteTra
 {
@@ -207,7 +205,7 @@ namespace CalteTra
 
                 double coe = Def.Coefficient;
                 double dispRate = SamplingRate.DispRate;
-                double dataRate = SamplingRate.DataRate;
+                double dataRate = SamplingRate.OriginalRate;
                 DateTime writeDate;                         
                 DateTime newWriteDate;
                 DateTime fileEndTime = Data.StructMeasData1[0].MeasTime;
@@ -416,7 +414,7 @@ namespace CalteTra
             bool result = true;
 
             double dispRate = SamplingRate.DispRate;
-            double dataRate = SamplingRate.DataRate;
+            double dataRate = SamplingRate.OriginalRate;
 
             if (dispRate <= 0.0 || dataRate <= 0.0)
             {

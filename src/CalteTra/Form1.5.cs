@@ -9,16 +9,13 @@ using System.IO.Ports;
 using Windows.Devices.Enumeration;
 using Windows.Devices.Bluetooth;              //For BluetoothLEDevice
 using Windows.Devices.Bluetooth.GenericAttributeProfile;    //For GattDeviceService
-using Windows.Devices.Bluetooth.Advertisement;
-using Windows.UI.Popups;
 using System.Runtime.InteropServices.WindowsRuntime;  //For IBuffer.ToArray
 using Windows.Storage.Streams;
 using System.Threading.Tasks;                         //For IBuffer.ToArray
 using System.Threading;
-using Windows.UI.Xaml;
 using CyroNix.Common;
 using CyroNix;
-using CyroNix.Data;
+using static CyroNix.Data;
 using ScottPlot;
 
 

@@ -1,6 +1,6 @@
 using CyroNix.Common;
-using CyroNix.Common.CSV;
-using CyroNix.Common.Mode;
+using static CyroNix.Common.CSV;
+using static CyroNix.Common.Mode;
 using ScottPlot;
 using System;
 using System.Drawing;
@@ -552,7 +552,6 @@ namespace CalteTra
         bool BleErrorDisplayed = false;
         bool writeFileNameError;
 
-        private System.ComponentModel.IContainer components;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem MenuFile;
         private ToolStripMenuItem MenuExit;

@@ -6,16 +6,10 @@ using Windows.Security.Cryptography;
 using Windows.Storage.Streams;
 
 using Windows.Devices.Bluetooth;
-using Windows.Devices.Bluetooth.Advertisement;
-using Windows.Devices.Bluetooth.Background;
 using Windows.Devices.Bluetooth.GenericAttributeProfile;
 
-using Windows.Devices.Radios;
 
-using Win10MultiPeripheralsSample.Common;
-using Win10MultiPeripheralsSample.Models;
 using CyroNix.Common;
-using ScottPlot.Plottables;
 
 namespace Win10MultiPeripheralsSample
 {
@@ -440,19 +434,19 @@ namespace Win10MultiPeripheralsSample
         }
         private void InitFlg()
         {
-            this.R1_flg = false;
+            R1_flg = false;
 
-            this.R3_flg = false;
+            R3_flg = false;
 
-            this.RD_flg = false;
+            RD_flg = false;
 
-            this.SD_flg = false;
+            SD_flg = false;
 
-            this.DL_flg = false;
+            DL_flg = false;
 
-            this.GL_flg = false;
+            GL_flg = false;
 
-            this.Ack_flg = false;
+            Ack_flg = false;
 
             this.cm_flg = false;
         }

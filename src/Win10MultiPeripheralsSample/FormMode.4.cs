@@ -3,14 +3,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Windows.Devices.Bluetooth.Advertisement;
 using Windows.Devices.Bluetooth;
 using Windows.Storage.Streams;
 using Windows.Devices.Enumeration;
-using Windows.UI.Popups;
 using Windows.Devices.Bluetooth.GenericAttributeProfile;
 using System.Threading;
-using Windows.Security.Cryptography.Certificates;
 using System.IO.Ports;
 using CalteTra.CustomControlLibrary;
 

@@ -20,7 +20,7 @@ namespace Win10MultiPeripheralsSample
         private bool m_Mode1Canged = false;
         // モード２の設定書き込み中
         private bool m_Mode2Canged = false;
-        private CustomControlLibrary.TabPageManager _tabPageManager;
+        private TabPageManager _tabPageManager;
         // 出力ログ
         private CyroNix.Common.CSV m_csv;
 
@@ -359,7 +359,7 @@ namespace Win10MultiPeripheralsSample
             BtnMode1Read.Enabled = true;
 
             //CustomTabPageの取得
-            _tabPageManager = new CustomControlLibrary.TabPageManager(TabCtrlMode);
+            _tabPageManager = new TabPageManager(TabCtrlMode);
 
             //非表示にしたいTabIndexの場所を指定・・・（０～）
             _tabPageManager.ChangeTabPageVisible(1, false);

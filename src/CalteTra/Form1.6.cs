@@ -1,0 +1,61 @@
+using System.Windows.Forms;
+
+namespace CalteTra
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// プロット配列の点数
+        /// </summary>
+        public const int maxDateNum = 30000;
+        /// <summary>
+        /// 1ページの初期点数
+        /// </summary>
+        const int samplingNum = 600;
+        /// <summary>
+        /// 描画・プロット作成タイマ周期[ms]
+        /// </summary>
+        const int renderingRate = 100;
+
+        /// <summary>
+        /// CSVファイル表示中
+        /// </summary>
+        bool CsvMode = false;
+        /// <summary>
+        /// 読込んだCSVの単位・表示書式・周期[秒]・レンジ選択
+        /// </summary>
+        string CsvUnitName = "";
+        string CsvDecimalPointFormat = "F0";
+        double CsvSampling;
+        int CsvRangeSelect;
+
+        /// <summary>
+        /// ログ受信の進行状況（IIIX:開始 VIX:デバイス検出 IXX:接続・ログ要求 XXX:ログ受信開始）
+        /// </summary>
+        public static bool IIIX_flg;
+        public static bool VIX_flg;
+        public static bool IXX_flg;
+        public static bool XXX_flg;
+        /// <summary>
+        /// ログ受信終了
+        /// </summary>
+        public static bool log_flg;
+
+        /// <summary>
+        /// CreatePlotDataの結果  0:正常 -1:プロット数最大 -2:データ数最大(計測停止) -3:BLE異常(計測停止)
+        /// </summary>
+        private class CreatePlotResult
+        {
+            public int Result;
+            public string DispMessage;
+            public string LogMessage;
+
+            public CreatePlotResult(int result, string dispMessage, string logMessage)
+            {
+                Result = result;
+                DispMessage = dispMessage;
+                LogMessage = logMessage;
+            }
+        }
+    }
+}
