@@ -683,6 +683,7 @@ namespace CalteTra
         }
         private void SetCmbPageSecDefaultIdx()
         {
+            SetSamplingRangeInfo();
             // 表示が間引かれた場合
             int i = cmbPageSec.Items.IndexOf((SamplingRate.DispRate * samplingNum).ToString());
             if (i < 0)
@@ -929,6 +930,7 @@ namespace CalteTra
                 CsvOutputCheckDialog();
 
                 Def.DateNow = System.DateTime.Now;
+                Data.StartTime = Def.DateNow;
                 // デバイス設定のログ測定では計測開始押下時に該当ファイルを生成
                 if (Def.DispLimit == 1)
                 {

@@ -113,12 +113,12 @@ namespace CalteTra
                             if (Def.ConDevice[2] != "")
                             {
                                 samplingRate[2] = Def.GetSamplingRate(RsvSampling[2]);
-                                m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[2], StructMeasData2, samplingRate[2], SenserRange.Hi, SenserRange.Lo, unitName, 2);
+                                m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[2], StructMeasData3, samplingRate[2], SenserRange.Hi, SenserRange.Lo, unitName, 2);
                             }
                             if (Def.ConDevice[3] != "")
                             {
                                 samplingRate[3] = Def.GetSamplingRate(RsvSampling[3]);
-                                m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[3], StructMeasData2, samplingRate[3], SenserRange.Hi, SenserRange.Lo, unitName, 3);
+                                m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[3], StructMeasData4, samplingRate[3], SenserRange.Hi, SenserRange.Lo, unitName, 3);
                             }
                         }
                     }

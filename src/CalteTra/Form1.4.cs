@@ -413,6 +413,7 @@ namespace CalteTra
         {
             bool result = true;
 
+            SetSamplingRangeInfo();
             double dispRate = SamplingRate.DispRate;
             double dataRate = SamplingRate.OriginalRate;
 
@@ -602,6 +603,7 @@ namespace CalteTra
             }
             try
             {
+                SetSamplingRangeInfo();
                 ChangeAxisY();                  // 値域変更処理
                 SetLimitLineY();                // 上下限値セット
 

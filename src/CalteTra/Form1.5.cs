@@ -346,6 +346,8 @@ namespace CalteTra
             LogClearPlotData();
 
             if (TxtWriteFileName.Text == "") TxtWriteFileName.Text = Def.CsvFileName;
+            Def.DateNow = DateTime.Now;     //csv用dateTime取得
+            Data.StartTime = Def.DateNow;
                       
             Debug.WriteLine("MenuLogToolStripMenuItem_Click");
 
@@ -402,6 +404,7 @@ namespace CalteTra
                 CsvOutputCheckDialog();     //自動output管理
 
                 Def.DateNow = DateTime.Now;     //csv用dateTime取得
+                Data.StartTime = Def.DateNow;
 
                 LabelIntialize(false);
                 DispStrIntialize();

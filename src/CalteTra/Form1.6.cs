@@ -1,3 +1,4 @@
+using CyroNix.Common;
 using System.Windows.Forms;
 
 namespace CalteTra
@@ -40,6 +41,20 @@ namespace CalteTra
         /// ログ受信終了
         /// </summary>
         public static bool log_flg;
+
+        /// <summary>
+        /// サンプリングレート情報・センサレンジ情報を、計測中は Def/Mode の設定から、
+        /// CSV表示中は読込んだファイルの値から設定する
+        /// </summary>
+        private void SetSamplingRangeInfo()
+        {
+            SamplingRate.OriginalRate = CsvMode ? CsvSampling : Mode.GetSamplingTime();
+            SamplingRate.DispRate = (CsvMode && Def.SamplingSelect == (int)GraphSelectMode.AUTO) ? CsvSampling : Def.DispSamplingRate();
+
+            SenserRange.Mode = ((CsvMode ? CsvRangeSelect : Def.RangeSelect) == (int)RangeSelectMode.MANUAL) ? 1 : 0;
+            SenserRange.Hi = CsvMode ? CsvDispRangeHi : Def.DispRangeHi();
+            SenserRange.Lo = CsvMode ? CsvDispRangeLo : Def.DispRangeLo();
+        }
 
         /// <summary>
         /// CreatePlotDataの結果  0:正常 -1:プロット数最大 -2:データ数最大(計測停止) -3:BLE異常(計測停止)

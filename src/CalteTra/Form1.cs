@@ -392,8 +392,8 @@ namespace CalteTra
                 Def.SamplingRate = double.Parse(iniFile.GetString("MEAS", "Sampling", "1.0"));
                 Def.AverageCount = iniFile.GetInt("MEAS", "AveNum", 1);
                 Def.Coefficient = double.Parse(iniFile.GetString("MEAS", "Coefficient", "1.0"));
-                Def.LimitHi = iniFile.GetInt("MEAS", "LimitHi", 0);
-                Def.LimitLo = iniFile.GetInt("MEAS", "LimitLo", 0);
+                Def.LimitHi = double.Parse(iniFile.GetString("MEAS", "LimitHi", "0"));
+                Def.LimitLo = double.Parse(iniFile.GetString("MEAS", "LimitLo", "0"));
                 // MaxDatas and DispDataCount both default to 30000, matching the size of the plot
                 // arrays.
                 Def.MaxData = iniFile.GetInt("ETC", "MaxDatas", 30000);

@@ -163,6 +163,7 @@ namespace Win10MultiPeripheralsSample
 			TxtCoefficient.Name = "TxtCoefficient";
 			TxtCoefficient.Size = new System.Drawing.Size(100, 22);
 			TxtCoefficient.TabIndex = 80;
+			TxtCoefficient.TextChanged += new System.EventHandler(TxtCoefficient_TextChanged);
 			BtnWrite.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			BtnWrite.Location = new System.Drawing.Point(44, 65);
 			BtnWrite.Name = "BtnWrite";

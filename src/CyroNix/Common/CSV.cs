@@ -452,7 +452,7 @@ namespace CyroNix.Common
                 strFileName = strName;
 
                 //各ファイル名をつける
-                strFileName = strFileName + "-" + i.ToString() + 1;
+                strFileName = strFileName + "-" + (i + 1).ToString();
 
                 //時間をつける(fileNameは現在時刻から作成されているので引き継ぎ)
                 strFileName = strFileName + "-" + Def.DateNow.Year.ToString() + Def.DateNow.Month.ToString() + Def.DateNow.Day.ToString();
@@ -509,7 +509,7 @@ namespace CyroNix.Common
                 strFileName = strName;
 
                 //各ファイル名をつける
-                strFileName = strFileName + "-" + i.ToString() + 1;
+                strFileName = strFileName + "-" + (i + 1).ToString();
 
                 //時間をつける(fileNameは現在時刻から作成されているので引き継ぎ)
                 strFileName = strFileName + "-" + Def.DateNow.Year.ToString() + Def.DateNow.Month.ToString() + Def.DateNow.Day.ToString();
@@ -567,7 +567,7 @@ namespace CyroNix.Common
                 strFileName = strName;
 
                 //各ファイル名をつける
-                strFileName = strFileName + "-" + i.ToString() + 1;
+                strFileName = strFileName + "-" + (i + 1).ToString();
 
                 //時間をつける(fileNameは現在時刻から作成されているので引き継ぎ)
                 strFileName = strFileName + "-" + Def.DateNow.Year.ToString() + Def.DateNow.Month.ToString() + Def.DateNow.Day.ToString();
