@@ -41,6 +41,7 @@ namespace Windows.Devices.Bluetooth
         // Mode1 record offsets
         const int M1Unit = 2, M1Decimalpoint = 3, M1Type = 4, M1SamplingRate = 60, M1DisplayRate = 62, M1OutputTiming = 72, M1LogExec = 73;
 
+        static readonly object s_Lock = new object();
         static List<Gauge> s_InRange;
 
         /// <summary>
@@ -50,7 +51,7 @@ namespace Windows.Devices.Bluetooth
         {
             get
             {
-                lock (typeof(Gauge))
+                lock (s_Lock)
                 {
                     if (s_InRange == null)
                     {
@@ -233,7 +234,7 @@ namespace Windows.Devices.Bluetooth
         {
             int dp = m_Mode1[M1Decimalpoint] - '0';
             string format = (log && dp == 0) ? "00000" : ValueFormats[dp];
-            double max = (dp == 0 ? (log ? 99999 : 9999) : 9999) / Math.Pow(10, dp);
+            double max = (log && dp == 0 ? 99999 : 9999) / Math.Pow(10, dp);
             double abs = Math.Min(Math.Round(Math.Abs(value), dp == 0 ? 0 : 4 - dp), max);
             string text = (value < 0 ? "-" : "+") + abs.ToString(format, CultureInfo.InvariantCulture)
                 + m_Mode1[M1Unit] + m_Mode1[M1Type] + "90" + "025" + (m_Log.Count < LogSize ? "00" : "01")

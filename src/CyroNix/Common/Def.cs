@@ -304,11 +304,13 @@ namespace CyroNix.Common
         #endregion
 
         /// <summary>
-        /// 表示書式("F"+小数点以下桁数)
+        /// 表示書式("F"+小数点以下桁数)。Data.DecPoint は機器の小数点位置
+        /// (1:0.000 2:00.00 3:000.0 その他:小数点なし)
         /// </summary>
         public static string GetDecimalPointFormat(int ch = 0)
         {
-            return "F" + Data.DecPoint[ch];
+            int point = Data.DecPoint[ch];
+            return "F" + ((point >= 1 && point <= 3) ? 4 - point : 0);
         }
     }
 }
