@@ -1,0 +1,84 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using CyroNix;
+using CyroNix.Common;
+using Xunit;
+
+namespace CalteTra.Tests
+{
+    public class BleTests
+    {
+        /// <summary>BLE接続: picks the first <paramref name="count"/> gauges the search lists.</summary>
+        internal static void Connect(Form1 form, int count)
+        {
+            using (new Dialogs().On("BLE接続", dialog =>
+            {
+                var list = Ui.Get<CheckedListBox>(dialog, "LstDevice");
+                Ui.WaitFor(() => list.Items.Count >= count);
+                for (int i = 0; i < count; i++) list.SetItemChecked(i, true);
+                Ui.Click(dialog, "BtnConnect");
+            }))
+            {
+                Ui.Click(form, "MenuBleSetting");
+            }
+        }
+
+        /// <summary>測定開始, answering its prompts, then waits for the first readings.</summary>
+        internal static void Measure(Form1 form, int readings)
+        {
+            using (new Dialogs().On("現在のグラフをクリアします。", DialogResult.OK).On("保存しますか", DialogResult.No))
+            {
+                Ui.Click(form, "BtnMeasStart");
+                Assert.True(Ui.WaitFor(() => Data.StructMeasData1.Count >= readings, 30000), "no readings");
+                Ui.Pump(500);
+            }
+        }
+
+        // Jobs 2 and 3: the search lists the gauges in range, the chosen ones fill the device combo, and
+        // choosing one there makes it device 0.
+        [Fact]
+        public void ConnectListsGaugesAndChoosesTheChartedOne() => Ui.Run(dir =>
+        {
+            var form = Ui.Start();
+            Connect(form, 2);
+            var combo = Ui.Get<ComboBox>(form, "G_disp_cmbBox");
+            Assert.Equal(new[] { "Rbt001", "Rbt002" }, combo.Items.Cast<string>());
+            Assert.Equal(new[] { "Rbt001", "Rbt002", "", "" }, Def.ConDevice);
+            Assert.True(Ui.Get<Button>(form, "BtnMeasStart").Enabled);
+
+            combo.SelectedItem = "Rbt002";
+            Assert.Equal("Rbt002", Def.ConDevice[0]);
+            using (new Dialogs()) form.Close();
+        });
+
+        // Jobs 4 and 5: a measurement charts the gauge's readings live, and its stop writes one CSV per gauge
+        // with that gauge's own readings.
+        [Fact]
+        public void MeasureChartsLiveAndStopWritesEachGaugesCsv() => Ui.Run(dir =>
+        {
+            var form = Ui.Start();
+            Def.CsvDirPath = dir;
+            Def.DispLimit = 0;
+            Connect(form, 4);
+            Measure(form, 3);
+            Assert.True(Ui.WaitFor(() => Ui.Get<ScottPlot.Plottable.SignalPlotXY>(form, "measPlot").MaxRenderIndex > 0));
+            Assert.Contains(Ui.Get<Label>(form, "LblMeasData").Text, new[] { "1.000", "1.250", "1.500", "1.750", "2.000" });
+            Assert.Equal("Rbt004", Ui.Get<TextBox>(form, "txtDevName4").Text);
+
+            using (new Dialogs()) Ui.Click(form, "BtnMeasStop");
+            var readings = new[] { new[] { 1, 1.25, 1.5, 1.75, 2 }, new[] { -0.5, 0, 0.5 }, new[] { 3, 3.5 }, new[] { 4, 4.5 } };
+            var files = Directory.GetFiles(dir, "*.csv");
+            for (int k = 0; k < 4; k++)
+            {
+                string file = files.Single(f => Path.GetFileName(f).StartsWith(Def.CsvFileName + "-Rbt00" + (k + 1) + "-1-"));
+                var values = File.ReadAllLines(file, Encoding.GetEncoding("shift_jis")).Skip(3)
+                    .Select(line => line.Split(',')[0]).Where(v => v != "").Select(double.Parse).ToList();
+                Assert.NotEmpty(values);
+                Assert.All(values, v => Assert.Contains(v, readings[k]));
+            }
+            using (new Dialogs()) form.Close();
+        });
+    }
+}
