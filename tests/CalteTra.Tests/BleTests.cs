@@ -80,5 +80,44 @@ namespace CalteTra.Tests
             }
             using (new Dialogs()) form.Close();
         });
-    }
+    
+        // Job 8 under a measurement: with the display-data limit on, the rows are streamed while measuring into
+        // "<name>-<gauge>-1-<date>-<time>.csv", numbered 1, 2, … like the bulk writer.
+        [Fact]
+        public void DisplayLimitStreamsRowsWhileMeasuring() => Ui.Run(dir =>
+        {
+            var form = Ui.Start();
+            Def.CsvDirPath = dir;
+            Assert.Equal(1, Def.DispLimit);
+            Connect(form, 1);
+            Measure(form, 3);
+            string file = Directory.GetFiles(dir, Def.CsvFileName + "-Rbt001-1-*.csv").Single();
+            var lines = File.ReadAllLines(file, Encoding.GetEncoding("shift_jis"));
+            Assert.True(lines.Length >= 5, string.Join("\n", lines));
+            Assert.Equal("計測データ,計測日時,バッテリ", lines[2]);
+            using (new Dialogs()) Ui.Click(form, "BtnMeasStop");
+            using (new Dialogs()) form.Close();
+        });
+
+        // Job 31: in log-receive mode the gauge's log comes in behind a progress dialog, is charted, and is
+        // saved as "<name>-<gauge>-1-….csv" when it is complete.
+        [Fact]
+        public void LogReceiveModeChartsAndSavesTheLog() => Ui.Run(dir =>
+        {
+            var form = Ui.Start();
+            Def.CsvDirPath = dir;
+            Connect(form, 1);
+            Form progress = null;
+            using (var dialogs = new Dialogs().On("ログ送信機能", DialogResult.Yes).On("現在のグラフをクリアします。", DialogResult.OK)
+                .On("進行状況", d => progress = d).On("受信完了", d => { d.DialogResult = progress.DialogResult = DialogResult.OK; }))
+            {
+                Ui.Click(form, "MenuLogMode");
+                Assert.True(Ui.WaitFor(() => dialogs.Seen.Contains("受信完了"), 30000), string.Join("|", dialogs.Seen));
+            }
+            Assert.True(Data.StructMeasData1.Count > 0);
+            string file = Directory.GetFiles(dir, Def.CsvFileName + "-Rbt001-1-*.csv").Single();
+            Assert.True(File.ReadAllLines(file, Encoding.GetEncoding("shift_jis")).Length > 4);
+            using (new Dialogs()) form.Close();
+        });
+}
 }

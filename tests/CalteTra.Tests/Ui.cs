@@ -30,6 +30,8 @@ namespace CalteTra.Tests
                 try
                 {
                     Environment.CurrentDirectory = dir;
+                    // As Application.Run does on the program's UI thread: BackgroundWorker reports come back here.
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                     body(dir);
                 }
                 catch (Exception ex) { error = ex; }
