@@ -884,14 +884,16 @@ namespace CalteTra
                     var result = m_csv.CsvMeasermentRead(ofd.FileName, ref m_StructCsvMeasData, ref decimalpoint);
                     if (result.Result)
                     {
+                        // 計測データ
+                        CsvSampling = m_StructCsvMeasData.Sampling;
+                        SetSamplingRangeInfo();
+
                         // 初期化
                         ClearPlotData();
 
                         string unit = m_StructCsvMeasData.Unit;
                         char type = m_StructCsvMeasData.Type;
 
-                        // 計測データ
-                        CsvSampling = m_StructCsvMeasData.Sampling;
                         // The file's coefficient overwrites Def.Coefficient, which CreatePlotData
                         // then applies to every reading.
                         Def.Coefficient = m_StructCsvMeasData.Coefficient;
