@@ -63,6 +63,8 @@ namespace CalteTra.Tests
             Def.DispLimit = 0;
             Connect(form, 4);
             Measure(form, 3);
+            // The start of the session, from which the first sub-second readings are judged.
+            Assert.InRange((System.DateTime.Now - Data.StartTime).TotalSeconds, 0, 60);
             Assert.True(Ui.WaitFor(() => Ui.Get<ScottPlot.Plottable.SignalPlotXY>(form, "measPlot").MaxRenderIndex > 0));
             Assert.Contains(Ui.Get<Label>(form, "LblMeasData").Text, new[] { "1.000", "1.250", "1.500", "1.750", "2.000" });
             Assert.Equal("Rbt004", Ui.Get<TextBox>(form, "txtDevName4").Text);
