@@ -10,14 +10,16 @@ namespace CalteTra.Tests
 {
     public class BleTests
     {
-        /// <summary>BLE接続: picks the first <paramref name="count"/> gauges the search lists.</summary>
+        /// <summary>BLE接続: picks gauges Rbt001 … Rbt00<paramref name="count"/>, in that order, once the search lists
+        /// them (a gauge a former test linked advertises again when its link is closed).</summary>
         internal static void Connect(Form1 form, int count)
         {
             using (new Dialogs().On("BLE接続", dialog =>
             {
                 var list = Ui.Get<CheckedListBox>(dialog, "LstDevice");
-                Ui.WaitFor(() => list.Items.Count >= count);
-                for (int i = 0; i < count; i++) list.SetItemChecked(i, true);
+                var names = Enumerable.Range(1, count).Select(i => "Rbt00" + i).ToList();
+                Ui.WaitFor(() => names.All(list.Items.Contains));
+                foreach (string name in names) list.SetItemChecked(list.Items.IndexOf(name), true);
                 Ui.Click(dialog, "BtnConnect");
             }))
             {
@@ -109,9 +111,8 @@ namespace CalteTra.Tests
             var form = Ui.Start();
             Def.CsvDirPath = dir;
             Connect(form, 1);
-            Form progress = null;
             using (var dialogs = new Dialogs().On("ログ送信機能", DialogResult.Yes).On("現在のグラフをクリアします。", DialogResult.OK)
-                .On("進行状況", d => progress = d).On("受信完了", d => { d.DialogResult = progress.DialogResult = DialogResult.OK; }))
+                .On("進行状況", d => { }).On("受信完了", DialogResult.OK))
             {
                 Ui.Click(form, "MenuLogMode");
                 Assert.True(Ui.WaitFor(() => dialogs.Seen.Contains("受信完了"), 30000), string.Join("|", dialogs.Seen));

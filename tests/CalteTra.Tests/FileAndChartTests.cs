@@ -104,19 +104,9 @@ namespace CalteTra.Tests
         static void Measure(Form1 form, int points)
         {
             Def.DispLimit = 0;
-            using (new Dialogs().On("BLE接続", dialog =>
-            {
-                var list = Ui.Get<CheckedListBox>(dialog, "LstDevice");
-                Ui.WaitFor(() => list.Items.Count > 0);
-                list.SetItemChecked(0, true);
-                Ui.Click(dialog, "BtnConnect");
-            }))
-                Ui.Click(form, "MenuBleSetting");
-            using (new Dialogs().On("クリア", DialogResult.OK).On("保存しますか", DialogResult.No))
-            {
-                Ui.Click(form, "BtnMeasStart");
-                Assert.True(Ui.WaitFor(() => Data.StructMeasData1.Count >= points && Chart(form).Length >= points, 30000), "no chart");
-            }
+            BleTests.Connect(form, 1);
+            BleTests.Measure(form, points);
+            Assert.True(Ui.WaitFor(() => Chart(form).Length >= points, 30000), "no chart");
         }
 
         // Job 6: the typed name becomes the CSV name, a name with a character no file name may hold is

@@ -18,16 +18,7 @@ namespace CalteTra.Tests
         {
             var form = Ui.Start();
             before?.Invoke();
-            using (new Dialogs().On("BLE接続", d =>
-            {
-                var list = Ui.Get<CheckedListBox>(d, "LstDevice");
-                Ui.WaitFor(() => list.Items.Count > 0);
-                list.SetItemChecked(0, true);
-                Ui.Click(d, "BtnConnect");
-            }))
-            {
-                Ui.Click(form, "MenuBleSetting");
-            }
+            BleTests.Connect(form, 1);
             Assert.Equal("Rbt001", Def.ConDevice[0]);
             return form;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -16,29 +17,47 @@ namespace CalteTra.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        // The gauge stand-in reads its gauges once, from the file this variable names.
-        static Ui() => Environment.SetEnvironmentVariable("CALTETRA_GAUGES", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gauges.txt"));
+        // One UI thread for the whole run, as the program has: mono's WinForms keeps thread-bound state
+        // (the synchronization context's control) from the first thread that used it.
+        static readonly BlockingCollection<Action> s_Work = new BlockingCollection<Action>();
 
-        /// <summary>Runs the body on a new STA thread in a fresh working folder (the ini and log go there).</summary>
+        static Ui()
+        {
+            // The gauge stand-in reads its gauges once, from the file this variable names.
+            Environment.SetEnvironmentVariable("CALTETRA_GAUGES", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gauges.txt"));
+            var thread = new Thread(() =>
+            {
+                // As Application.Run does on the program's UI thread: BackgroundWorker reports come back here.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action work in s_Work.GetConsumingEnumerable()) work();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>Runs the body on the UI thread in a fresh working folder (the ini and log go there).</summary>
         public static void Run(Action<string> body)
         {
             string dir = Path.Combine(Path.GetTempPath(), "caltetra-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            s_Work.Add(() =>
             {
                 try
                 {
                     Environment.CurrentDirectory = dir;
-                    // As Application.Run does on the program's UI thread: BackgroundWorker reports come back here.
-                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                     body(dir);
                 }
                 catch (Exception ex) { error = ex; }
+                finally
+                {
+                    // A failed test may leave its windows open: they go, so that the next test starts clean.
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                    done.Set();
+                }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI thread hung");
+            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI thread hung");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
