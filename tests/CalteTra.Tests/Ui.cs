@@ -35,9 +35,12 @@ namespace CalteTra.Tests
             thread.Start();
         }
 
+        static bool s_Hung;
+
         /// <summary>Runs the body on the UI thread in a fresh working folder (the ini and log go there).</summary>
         public static void Run(Action<string> body)
         {
+            if (s_Hung) throw new TimeoutException("UI thread hung in an earlier test");
             string dir = Path.Combine(Path.GetTempPath(), "caltetra-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Exception error = null;
@@ -57,7 +60,11 @@ namespace CalteTra.Tests
                     done.Set();
                 }
             });
-            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI thread hung");
+            if (!done.Wait(TimeSpan.FromMinutes(3)))
+            {
+                s_Hung = true;
+                throw new TimeoutException("UI thread hung");
+            }
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
