@@ -24,7 +24,6 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
 
     public enum GattWriteOption
     {
-        WriteWithResponse,
         WriteWithoutResponse,
     }
 
