@@ -57,6 +57,7 @@ namespace CalteTra
                     AxisLimits axis = this.FormsPlot.Plot.GetAxisLimits(0);
                     Def.AutoRangeHi = axis.YMax;
                     Def.AutoRangeLo = axis.YMin;
+                    SetSamplingRangeInfo();
                 }
 
                 // Nothing is written when the first device recorded no samples; the other devices

@@ -35,7 +35,7 @@ namespace CalteTra
                     txtUnit1.Text = Data.StructMeasData1[Data.StructMeasData1.Count - 1].Unit;
             }
             // ch2
-            if (Def.ConDevice[1] != "")
+            if (Def.ConDevice[1] != "" && Data.StructMeasData2.Count > 0)
             {
                 txtDevName2.Text = Def.ConDevice[1];
                 txtVal2.Text = Data.StructMeasData2[Data.StructMeasData2.Count - 1].MeasData.ToString(Def.GetDecimalPointFormat(1));
@@ -46,7 +46,7 @@ namespace CalteTra
                     txtUnit2.Text = Data.StructMeasData2[Data.StructMeasData2.Count - 1].Unit;
             }
             // ch3
-            if (Def.ConDevice[2] != "")
+            if (Def.ConDevice[2] != "" && Data.StructMeasData3.Count > 0)
             {
                 txtDevName3.Text = Def.ConDevice[2];
                 txtVal3.Text = Data.StructMeasData3[Data.StructMeasData3.Count - 1].MeasData.ToString(Def.GetDecimalPointFormat(2));
@@ -57,7 +57,7 @@ namespace CalteTra
                     txtUnit3.Text = Data.StructMeasData3[Data.StructMeasData3.Count - 1].Unit;
                 }
             // ch4
-            if (Def.ConDevice[3] != "")
+            if (Def.ConDevice[3] != "" && Data.StructMeasData4.Count > 0)
             {
                 txtDevName4.Text = Def.ConDevice[3];
                 txtVal4.Text = Data.StructMeasData4[Data.StructMeasData4.Count - 1].MeasData.ToString(Def.GetDecimalPointFormat(3));
@@ -323,12 +323,13 @@ namespace CalteTra
 
                     // 移動平均計算
                     // 移動平均値の配列をnull以外でカウント
-                    if (tmpCount > 0)
+                    int aveCount = Array.FindAll(tmpDataBuffer, data => data.HasValue).Length;
+                    if (aveCount > 0)
                     {
-                        // Average over the last tmpCount slots, rounded the same way as the
-                        // readings. With AverageCount 3 and slot values 1.0, 2.0 and 3.0 it gives
-                        // 2.0; from the fourth slot on, the oldest value drops out of the sum.
-                        tmpAveData[writeIdx] = Math.Round(totalData / tmpCount, int.Parse(DecimalPointFormat.Replace("F", "")), MidpointRounding.AwayFromZero);
+                        // Average over the non-null slots of the last AverageCount, rounded the
+                        // same way as the readings. With AverageCount 3 and slot values 1.0, 2.0
+                        // and 3.0 it gives 2.0; from the fourth slot on, the oldest value drops out.
+                        tmpAveData[writeIdx] = Math.Round(totalData / aveCount, int.Parse(DecimalPointFormat.Replace("F", "")), MidpointRounding.AwayFromZero);
                     }
                     else
                     {
@@ -1017,13 +1018,15 @@ namespace CalteTra
                 // 取り込んだ画像の拡大率を取得
                 float hajuFlag = 1;
                 float sitabarifactor = 20;
-                if (screenBmp.Width > e.Graphics.VisibleClipBounds.Width)   // 横幅を超えている？
+                // Mono gives empty clip bounds here: the page's printable bounds are used instead
+                RectangleF pageBounds = e.Graphics.VisibleClipBounds.IsEmpty ? e.MarginBounds : e.Graphics.VisibleClipBounds;
+                if (screenBmp.Width > pageBounds.Width)   // 横幅を超えている？
                 {
-                    hajuFlag = (float)e.Graphics.VisibleClipBounds.Width / (float)(screenBmp.Width);
+                    hajuFlag = (float)pageBounds.Width / (float)(screenBmp.Width);
                 }
-                if ((float)((float)(screenBmp.Height + sitabarifactor) * hajuFlag) > (float)e.Graphics.VisibleClipBounds.Height)
+                if ((float)((float)(screenBmp.Height + sitabarifactor) * hajuFlag) > (float)pageBounds.Height)
                 {
-                    hajuFlag = (float)e.Graphics.VisibleClipBounds.Height / (float)(screenBmp.Height + sitabarifactor);
+                    hajuFlag = (float)pageBounds.Height / (float)(screenBmp.Height + sitabarifactor);
                 }
                 // The image is drawn 20 units down from the top of the page, and that margin was
                 // already counted when the height was fitted.

@@ -346,8 +346,6 @@ namespace CalteTra
             LogClearPlotData();
 
             if (TxtWriteFileName.Text == "") TxtWriteFileName.Text = Def.CsvFileName;
-            Def.DateNow = DateTime.Now;     //csv用dateTime取得
-            Data.StartTime = Def.DateNow;
                       
             Debug.WriteLine("MenuLogToolStripMenuItem_Click");
 

@@ -3741,6 +3741,7 @@ namespace Win10MultiPeripheralsSample
             this.Name = "FormMode";
             this.Text = "機器設定";
             this.Load += new System.EventHandler(this.FormMode_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMode_FormClosing);
             this.TabCtrlMode.ResumeLayout(false);
             this.tabMode1.ResumeLayout(false);
             this.grpBoxProtect.ResumeLayout(false);

@@ -371,6 +371,13 @@ namespace Win10MultiPeripheralsSample
             ChangeMode1(false);
         }
 
+        // 終了イベント: Mono cancels a modal close when a child control does not validate;
+        // the window closes as it does on Windows
+        private void FormMode_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = false;
+        }
+
         // 終了ボタン
         private void BtnEnd_Click(object sender, EventArgs e)
         {
@@ -477,6 +484,10 @@ namespace Win10MultiPeripheralsSample
             // log data is written under them.
             Def.LogFileName     = TxtLogName.Text;
             Def.CsvDirPath  = Def.LogDirPath;
+            // Each download gets its own data and file, stamped from its own log header.
+            CyroNix.Data.ClearMeasData();
+            Def.DateNow = DateTime.Now;     //csv用dateTime取得
+            CyroNix.Data.StartTime = Def.DateNow;
             // Both buttons stay disabled until GL_flg is seen, which stops a second request or a
             // disconnect during the download.
             BtnLogGet.Enabled = false;

@@ -234,8 +234,10 @@ namespace Windows.Devices.Bluetooth
         {
             int dp = m_Mode1[M1Decimalpoint] - '0';
             string format = (log && dp == 0) ? "00000" : ValueFormats[dp];
-            double max = (log && dp == 0 ? 99999 : 9999) / Math.Pow(10, dp);
-            double abs = Math.Min(Math.Round(Math.Abs(value), dp == 0 ? 0 : 4 - dp), max);
+            int decimals = dp == 0 ? 0 : 4 - dp;
+            // The largest value the format holds, so that a live reading fits one notification.
+            double max = (log && dp == 0 ? 99999 : 9999) / Math.Pow(10, decimals);
+            double abs = Math.Min(Math.Round(Math.Abs(value), decimals), max);
             string text = (value < 0 ? "-" : "+") + abs.ToString(format, CultureInfo.InvariantCulture)
                 + m_Mode1[M1Unit] + m_Mode1[M1Type] + "90" + "025" + (m_Log.Count < LogSize ? "00" : "01")
                 + SamplingCode(m_Mode1).ToString("D2") + "0";

@@ -56,7 +56,7 @@ namespace CalteTra.Tests
         });
 
         // Jobs 4 and 5: a measurement charts the gauge's readings live, and its stop writes one CSV per gauge
-        // with that gauge's own readings.
+        // with that gauge's own readings and the auto range the chart had at the stop as its scale.
         [Fact]
         public void MeasureChartsLiveAndStopWritesEachGaugesCsv() => Ui.Run(dir =>
         {
@@ -77,6 +77,9 @@ namespace CalteTra.Tests
             for (int k = 0; k < 4; k++)
             {
                 string file = files.Single(f => Path.GetFileName(f).StartsWith(Def.CsvFileName + "-Rbt00" + (k + 1) + "-1-"));
+                string[] settings = File.ReadAllLines(file, Encoding.GetEncoding("shift_jis"))[1].Split(',');
+                Assert.Equal(Def.AutoRangeHi, double.Parse(settings[4]), 6);
+                Assert.Equal(Def.AutoRangeLo, double.Parse(settings[5]), 6);
                 var values = File.ReadAllLines(file, Encoding.GetEncoding("shift_jis")).Skip(3)
                     .Select(line => line.Split(',')[0]).Where(v => v != "").Select(double.Parse).ToList();
                 Assert.NotEmpty(values);
@@ -104,13 +107,14 @@ namespace CalteTra.Tests
         });
 
         // Job 31: in log-receive mode the gauge's log comes in behind a progress dialog, is charted, and is
-        // saved as "<name>-<gauge>-1-….csv" when it is complete.
+        // saved as "<name>-<gauge>-1-….csv" when it is complete; a second gauge connected, which sends no
+        // log, does not stop the chart's redraw.
         [Fact]
         public void LogReceiveModeChartsAndSavesTheLog() => Ui.Run(dir =>
         {
             var form = Ui.Start();
             Def.CsvDirPath = dir;
-            Connect(form, 1);
+            Connect(form, 2);
             using (var dialogs = new Dialogs().On("ログ送信機能", DialogResult.Yes).On("現在のグラフをクリアします。", DialogResult.OK)
                 .On("進行状況", d => { }).On("受信完了", DialogResult.OK))
             {
@@ -120,6 +124,10 @@ namespace CalteTra.Tests
             Assert.True(Data.StructMeasData1.Count > 0);
             string file = Directory.GetFiles(dir, Def.CsvFileName + "-Rbt001-1-*.csv").Single();
             Assert.True(File.ReadAllLines(file, Encoding.GetEncoding("shift_jis")).Length > 4);
+            int paints = 0;
+            Ui.Get<ScottPlot.FormsPlot>(form, "FormsPlot").Paint += (s, e) => paints++;
+            Ui.Pump(1000);
+            Assert.True(paints > 0, "the chart is not redrawn");
             using (new Dialogs()) form.Close();
         });
 }

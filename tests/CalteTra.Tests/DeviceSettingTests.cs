@@ -34,8 +34,13 @@ namespace CalteTra.Tests
                     catch (Exception ex) { error = ex; }
                     seen = inner.Seen;
                 }
-                // (dialog.Close() here does not end its ShowDialog under mono.)
-                dialog.DialogResult = DialogResult.Cancel;
+                // Closed as a user closes the window; it must go, whatever its boxes hold.
+                dialog.Close();
+                if (dialog.Visible)
+                {
+                    error = error ?? new Xunit.Sdk.XunitException("機器設定 did not close");
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
             }))
             {
                 Ui.Click(form, "MenuDeviceSetting");
@@ -76,16 +81,17 @@ namespace CalteTra.Tests
             return Data.BleMeasData;
         }
 
-        /// <summary>ログ取得 under the log name into dir: the data rows (value, time) of the CSV it ends in.</summary>
+        /// <summary>ログ取得 under the log name into dir: the data rows (value, time) of the new CSV it ends in.</summary>
         static string[][] GetLog(Form dialog, List<string> seen, string dir, string name)
         {
             Def.LogDirPath = dir;
             Ui.Get<TabControl>(dialog, "TabCtrlMode").SelectedTab = Ui.Get<TabPage>(dialog, "tabLog");
             Ui.Get<Control>(dialog, "TxtLogName").Text = name;
-            ClickFor(dialog, "BtnLogGet", seen, "受信完了");
             string pattern = name + "-" + Def.ConDevice[0] + "-*.csv";
-            Ui.Assert(Ui.WaitFor(() => Directory.GetFiles(dir, pattern).Length > 0), "no log CSV");
-            string[] lines = File.ReadAllLines(Directory.GetFiles(dir, pattern).Single(), Encoding.GetEncoding("shift_jis"));
+            string[] before = Directory.GetFiles(dir, pattern);
+            ClickFor(dialog, "BtnLogGet", seen, "受信完了");
+            Ui.Assert(Ui.WaitFor(() => Directory.GetFiles(dir, pattern).Except(before).Any()), "no new log CSV");
+            string[] lines = File.ReadAllLines(Directory.GetFiles(dir, pattern).Except(before).Single(), Encoding.GetEncoding("shift_jis"));
             Assert.Equal("計測データ,計測日時,バッテリ", lines[2]);
             return lines.Skip(3).Take(lines.Length - 4).Select(l => l.Split(',')).ToArray();
         }
@@ -177,7 +183,7 @@ namespace CalteTra.Tests
             string[][] rows = null;
             DateTime start = DateTime.Now;
             DeviceSetting(form, (dialog, seen) => Connected(dialog, () => rows = GetLog(dialog, seen, dir, "dl")));
-            // The file is named from the time this session began.
+            // The file is named from the time of the download.
             Assert.InRange(Def.DateNow, start, DateTime.Now);
             Assert.NotEmpty(rows);
             Assert.All(rows, r => Assert.Contains(double.Parse(r[0]), new[] { 1.0, 1.25, 1.5, 1.75, 2.0 }));
@@ -186,8 +192,9 @@ namespace CalteTra.Tests
             using (new Dialogs()) form.Close();
         });
 
-        // Job 29: ログ削除 (DL) gives 書き込み完了, and a download right after holds only the records
-        // logged since (the gauge logs one a second and had logged several before).
+        // Job 29: ログ削除 (DL) gives 書き込み完了, and a download right after, in the same window as a
+        // first one, is a file of its own that holds only the records logged since the delete (the gauge
+        // logs one a second and had logged several before).
         [Fact]
         public void DeleteEmptiesTheLog() => Ui.Run(dir =>
         {
@@ -196,7 +203,7 @@ namespace CalteTra.Tests
             string[][] rows = null;
             DeviceSetting(form, (dialog, seen) => Connected(dialog, () =>
             {
-                Ui.Get<TabControl>(dialog, "TabCtrlMode").SelectedTab = Ui.Get<TabPage>(dialog, "tabLog");
+                Assert.NotEmpty(GetLog(dialog, seen, dir, "deleted"));
                 ClickFor(dialog, "BtnLogDelete", seen, "書き込み完了");
                 Ui.Pump(1200);
                 rows = GetLog(dialog, seen, dir, "deleted");

@@ -356,6 +356,19 @@ namespace CalteTra.Tests
             using (new Dialogs()) form.Close();
         });
 
+        // The moving average at a display rate finer than the data's (2 readings, 0.5 s grid on 1 s data)
+        // counts only the slots that hold a reading, not the ones repeated from the reading before.
+        [Fact]
+        public void AverageOnAFinerGridCountsOnlyReadings() => Ui.Run(dir =>
+        {
+            var form = StartWithFile(dir, 1, "2.0", "4.0", "6.0");
+            Def.AverageCount = 2;
+            Ui.Click(form, "MenuSamplingKind_3");   // 500 msec
+            Assert.Equal(new[] { 2.0, 2.0, 4.0, 4.0, 6.0 }, Chart(form));
+            Assert.Equal(new[] { 2.0, 2.0, 4.0, 4.0, 6.0 }, Ui.Get<double[]>(form, "aveValue").Take(5));
+            using (new Dialogs()) form.Close();
+        });
+
         // Writer's file naming: <base>-<n>-<YMD>-<Hms>.csv (unpadded), n = 1, 2 … per MaxData rows; the streaming
         // writer's first file is numbered 1 too.
         [Fact]
