@@ -244,6 +244,7 @@ namespace CalteTra
                     if (tmpDataBuffer[addCount].HasValue)
                     {
                         totalData -= tmpDataBuffer[addCount].Value;
+                        tmpCount--;
                     }
 
                     // startpoint only moves forward, so each sample is matched at most once and
@@ -305,10 +306,6 @@ namespace CalteTra
 
                                     // 移動平均用
                                     tmpDataBuffer[addCount] = null;
-                                    if (tmpCount < addCountMax)
-                                    {
-                                        tmpCount++;
-                                    }
                                     addCount++;
 
                                     tempDateTime[writeIdx] = Data.StructMeasData1[tmpIdx].MeasTime;
@@ -323,13 +320,12 @@ namespace CalteTra
 
                     // 移動平均計算
                     // 移動平均値の配列をnull以外でカウント
-                    int aveCount = Array.FindAll(tmpDataBuffer, data => data.HasValue).Length;
-                    if (aveCount > 0)
+                    if (tmpCount > 0)
                     {
                         // Average over the non-null slots of the last AverageCount, rounded the
                         // same way as the readings. With AverageCount 3 and slot values 1.0, 2.0
                         // and 3.0 it gives 2.0; from the fourth slot on, the oldest value drops out.
-                        tmpAveData[writeIdx] = Math.Round(totalData / aveCount, int.Parse(DecimalPointFormat.Replace("F", "")), MidpointRounding.AwayFromZero);
+                        tmpAveData[writeIdx] = Math.Round(totalData / tmpCount, int.Parse(DecimalPointFormat.Replace("F", "")), MidpointRounding.AwayFromZero);
                     }
                     else
                     {
