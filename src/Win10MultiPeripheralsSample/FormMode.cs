@@ -372,10 +372,11 @@ namespace Win10MultiPeripheralsSample
         }
 
         // 終了イベント: Mono cancels a modal close when a child control does not validate;
-        // the window closes as it does on Windows
+        // the window closes as it does on Windows, and ends its gauge session as 終了 does
         private void FormMode_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = false;
+            m_formBleSet.BleStop();
         }
 
         // 終了ボタン

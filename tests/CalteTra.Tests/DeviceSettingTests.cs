@@ -103,7 +103,7 @@ namespace CalteTra.Tests
         }
 
         // Job 25: 機器設定 opens FormMode with only the Mode1 and log tabs, usable after 接続 (CM1 ACK)
-        // and locked again after 終了 (CM0 ACK), which also ends the link.
+        // and locked again after 終了 (CM0 ACK), which also ends the link, as closing the window does.
         [Fact]
         public void SessionConnectsInSettingModeAndEnds() => Ui.Run(dir =>
         {
@@ -125,6 +125,15 @@ namespace CalteTra.Tests
                 Assert.False(FormMode.Rcv_flg);
             });
             Assert.DoesNotContain("タイムアウト", seen);
+
+            // Closed while connected, the window ends its session: opened again, 接続 connects anew.
+            DeviceSetting(form, (dialog, _) =>
+            {
+                Ui.Click(dialog, "BtnReCon");
+                Ui.Assert(Ui.WaitFor(() => Ui.Get<Button>(dialog, "BtnEnd").Enabled), "no ACK to CM1");
+            });
+            Ui.WaitFor(() => !FormMode.Rcv_flg);
+            DeviceSetting(form, (dialog, _) => Connected(dialog, () => { }));
             using (new Dialogs()) form.Close();
         });
 
