@@ -403,7 +403,7 @@ namespace CyroNix.Common
 
                 //サービス情報取得
                 GattDeviceServicesResult servicessresult = await m_BluetoothLeConnectedDevice.GetGattServicesForUuidAsync(UUID_SERVICE, BluetoothCacheMode.Uncached);
-                if (GattCommunicationStatus.Success == servicessresult.Status)
+                if (GattCommunicationStatus.Success == servicessresult.Status && servicessresult.Services.Count > 0)
                 {
                     Util.WriteLine("[" + m_DeviceName + "] Found primary service", "Connect");
                     Util.WriteLine($"[{m_DeviceName}] servicess={servicessresult.Services.Count}", "Connect");
@@ -411,7 +411,7 @@ namespace CyroNix.Common
 
                     //キャラクタリスティック取得　notify・read用
                     var characteristicNotifyresult = await servicessresult.Services[0].GetCharacteristicsForUuidAsync(UUID_NOTIFY_READ, BluetoothCacheMode.Uncached);
-                    if (GattCommunicationStatus.Success == characteristicNotifyresult.Status)
+                    if (GattCommunicationStatus.Success == characteristicNotifyresult.Status && characteristicNotifyresult.Characteristics.Count > 0)
                     {
                         Util.WriteLine("[" + m_DeviceName + "] Found notify characteristic", "Connect");
 
@@ -420,7 +420,7 @@ namespace CyroNix.Common
 
                         //キャラクタリスティック取得　write用
                         var characteristicWriteresult = await servicessresult.Services[0].GetCharacteristicsForUuidAsync(UUID_WRITE);
-                        if (GattCommunicationStatus.Success == characteristicWriteresult.Status)
+                        if (GattCommunicationStatus.Success == characteristicWriteresult.Status && characteristicWriteresult.Characteristics.Count > 0)
                         {
                             Util.WriteLine("[" + m_DeviceName + "] Found write characteristic", "Connect");
 
@@ -487,8 +487,8 @@ namespace CyroNix.Common
             }
             
             // These two failures leave the service and characteristic fields unset, so there is
-            // nothing to dispose. The later failures do dispose what was obtained before resetting
-            // the status.
+            // nothing to dispose. The later failures dispose what was obtained and clear the
+            // references, so that the next ConnectJob connects again.
             if(status == ConnectionProcessStatus.PreprocessingError || status == ConnectionProcessStatus.ServiceError)
             {
                 BleStat.ConnectEnable = 4;
@@ -496,6 +496,7 @@ namespace CyroNix.Common
             }else if(status != ConnectionProcessStatus.Success)
             {
                 ConnectInfoDispose();
+                ConnectInfoClear();
                 BleStat.ConnectEnable = 4;
                 BleStat.StateText = "接続異常発生、再度接続を行って下さい。";
             }
@@ -620,9 +621,7 @@ namespace CyroNix.Common
                             {
                                 m_RcvDataSave += rcvData;
 
-                                // The 19-character test here looks at the latest fragment, not at
-                                // the joined buffer.
-                                if (m_RcvDataSave.Length == MEAS_DATA_LEN || (rcvData.Length == 19 && !rcvData.Contains(".")))//BCC無しでも受信できるように対応
+                                if (m_RcvDataSave.Length == MEAS_DATA_LEN || (m_RcvDataSave.Length == 19 && !m_RcvDataSave.Contains(".")))//BCC無しでも受信できるように対応
                                 {
                                     //判定値データ登録
                                     AddMeasData(m_RcvDataSave);
@@ -744,10 +743,9 @@ namespace CyroNix.Common
                             }
                             else
                             {
-                                // Any characters after the header are cut from this notification,
-                                // not from the joined buffer. This lines up only when the whole
-                                // header arrived in the current notification.
-                                m_RcvDataSave = rcvData.Substring(LOG_HEAD_LEN, rcvData.Length - LOG_HEAD_LEN); 
+                                // Any characters after the header in the joined buffer start the
+                                // first record.
+                                m_RcvDataSave = m_RcvDataSave.Substring(LOG_HEAD_LEN, m_RcvDataSave.Length - LOG_HEAD_LEN);
                             }
 
                             LogDataCnt = 1;
@@ -815,9 +813,8 @@ namespace CyroNix.Common
                 if (null != m_CharacteristicWrite && "" != str)
                 {
                     byte[] send_wr = Encoding.ASCII.GetBytes(str);
-                    // Logging the first four bytes throws on messages shorter than four bytes. The
-                    // catch swallows it, so such a message is never sent.
-                    Util.WriteLine($"[{m_DeviceName}] str={str} wr={send_wr[0]:X}:{send_wr[1]:X}:{send_wr[2]:X}:{send_wr[3]:X}", "SendWrite");
+                    // Logs the first four bytes at most.
+                    Util.WriteLine($"[{m_DeviceName}] str={str} wr={string.Join(":", send_wr.Take(4).Select(b => b.ToString("X")))}", "SendWrite");
                     var writer = CryptographicBuffer.CreateFromByteArray(send_wr);
                     var result = await m_CharacteristicWrite.WriteValueAsync(writer, GattWriteOption.WriteWithoutResponse);
 
@@ -835,7 +832,8 @@ namespace CyroNix.Common
             }
             catch (Exception ex)
             {
-                _ = "ERROR:" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString());
+                BleStat.StateText = "Connection failed.";
+                Util.WriteLine("ERROR:" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString()), "SendWrite");
             }
         }
 
@@ -972,9 +970,7 @@ namespace CyroNix.Common
                         if (m_DataValid == false)
                         {
                             TimeSpan ts = DateTime.Now - Data.StartTime;
-                            // TimeSpan.Seconds is only the seconds component (0–59). It is not the
-                            // total elapsed time, so this test repeats every minute.
-                            if (ts.Seconds < 1)
+                            if (ts.TotalSeconds < 1)
                             {
                                 return true;
                             }
@@ -1236,7 +1232,7 @@ namespace CyroNix.Common
                         if (m_DataValid == false)
                         {
                             TimeSpan ts = DateTime.Now - Data.StartTime;
-                            if (ts.Seconds < 1)
+                            if (ts.TotalSeconds < 1)
                             {
                                 return true;
                             }

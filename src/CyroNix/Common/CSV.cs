@@ -129,8 +129,7 @@ namespace CyroNix.Common
 
             string strFilePath_csv = Def.CsvDirPath + "\\" + fileName;
             //計測データの書込み
-            this.CsvMeasermentWrite(strFilePath_csv, this.m_StructCsvMeasData, i);
-            return true;
+            return this.CsvMeasermentWrite(strFilePath_csv, this.m_StructCsvMeasData, i);
         }
 
         /// <summary>
@@ -197,8 +196,7 @@ namespace CyroNix.Common
             string strFilePath_csv = Def.LogDirPath + "\\[" + fileName + "]";
             strFilePath_csv += string.Format("-[Log]-[{0}]", m_StructCsvLogData.Sampling.ToString());
             //計測データの書込み
-            this.CsvMeasermentWrite(strFilePath_csv, this.m_StructCsvLogData, 0);
-            return true;
+            return this.CsvMeasermentWrite(strFilePath_csv, this.m_StructCsvLogData, 0);
         }
 
         //Struct配列からCSV保存用の値を初期化。
