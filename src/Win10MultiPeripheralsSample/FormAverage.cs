@@ -63,6 +63,7 @@ namespace Win10MultiPeripheralsSample
 		{
 			m_Canged = false;
 			Def.AverageCount = int.Parse(TxtMoveAverage.Text);
+			m_SaveAvarage = Def.AverageCount;
 		}
 
 		private void BtnEnd_Click(object sender, EventArgs e)

@@ -67,6 +67,7 @@ namespace Win10MultiPeripheralsSample
 		{
 			m_Canged = false;
 			Def.Coefficient = double.Parse(TxtCoefficient.Text);
+			m_SaveCoefficient = Def.Coefficient;
 		}
 
 		private void BtnEnd_Click(object sender, EventArgs e)

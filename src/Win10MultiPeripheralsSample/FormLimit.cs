@@ -75,6 +75,8 @@ namespace Win10MultiPeripheralsSample
 				m_Canged = false;
 				Def.LimitHi = double.Parse(TxtLimitHi.Text);
 				Def.LimitLo = double.Parse(TxtLimitLo.Text);
+				m_SaveHi = Def.LimitHi;
+				m_SaveLo = Def.LimitLo;
 			}
 		}
 

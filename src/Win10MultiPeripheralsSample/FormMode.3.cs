@@ -760,6 +760,9 @@ namespace Win10MultiPeripheralsSample
         {
             this.TimerBleCheck.Enabled = false;
             this.TimerCM1.Enabled = false;
+            // A log download that timed out can be asked for again, or the link ended.
+            this.BtnLogGet.Enabled = true;
+            this.BtnEnd.Enabled = ConnectFlg;
             MessageBox.Show("タイムアウト", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 

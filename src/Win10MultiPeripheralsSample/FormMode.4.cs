@@ -1865,10 +1865,10 @@ namespace Win10MultiPeripheralsSample
             0,
             0});
             this.TxtScaleMainus.MinValue = new decimal(new int[] {
+            9999,
             0,
             0,
-            0,
-            0});
+            -2147483648});
             this.TxtScaleMainus.Name = "TxtScaleMainus";
             this.TxtScaleMainus.Size = new System.Drawing.Size(50, 22);
             this.TxtScaleMainus.TabIndex = 87;
@@ -3173,7 +3173,7 @@ namespace Win10MultiPeripheralsSample
             "9999",
             "9.999",
             "99.99",
-            "9.999"});
+            "999.9"});
             this.CmbBoxDecimal.Location = new System.Drawing.Point(124, 143);
             this.CmbBoxDecimal.Name = "CmbBoxDecimal";
             this.CmbBoxDecimal.Size = new System.Drawing.Size(91, 23);

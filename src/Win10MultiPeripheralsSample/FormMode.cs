@@ -44,6 +44,8 @@ namespace Win10MultiPeripheralsSample
         private int m_SelectTabNo = 0;
         private int m_CarbSelectNo = 0;
         private bool cm_flg = false;
+        // ログ取得で受信したデータ数
+        private int m_LogCount = 0;
         /// BLEデータ受信完了フラグ
         public static bool Rcv_flg = false;
         private const int    BCC_DATA_LEN = 2;			// BCCを含むデータ部の長さ
@@ -442,8 +444,7 @@ namespace Win10MultiPeripheralsSample
             InitFlg();
             TimerBleCheck.Enabled = true;
             // R1 has its own timeout, but the reply is accepted only as a 97-character frame. A
-            // reply that fails to parse still clears R1_flg, and DispR1 then shows the values held
-            // before the read.
+            // reply that fails to parse still clears R1_flg, is not shown and is reported.
             TimerBleTimeout.Enabled = true;
             m_formBleSet.sendR1();
         }
@@ -489,11 +490,12 @@ namespace Win10MultiPeripheralsSample
             CyroNix.Data.ClearMeasData();
             Def.DateNow = DateTime.Now;     //csv用dateTime取得
             CyroNix.Data.StartTime = Def.DateNow;
-            // Both buttons stay disabled until GL_flg is seen, which stops a second request or a
-            // disconnect during the download.
+            // Both buttons stay disabled until GL_flg is seen or TimerCM1 times out, which stops a
+            // second request or a disconnect during the download.
             BtnLogGet.Enabled = false;
             BtnEnd.Enabled = false;
             TimerBleCheck.Enabled = true;
+            TimerCM1.Enabled = true;
             m_formBleSet.sendGL();
         }
 
@@ -556,13 +558,19 @@ namespace Win10MultiPeripheralsSample
             // first. Whichever path runs first disables both timers.
             if (R1_flg)
             {
-                // 受信データを取り込む
-                Mode1Get(CyroNix.Data.BleMeasData);
-                // モード1表示
-                DispR1();
                 R1_flg = false;
                 TimerBleCheck.Enabled = false;
                 TimerBleTimeout.Enabled = false;
+                // 受信データを取り込む
+                if (Mode1Get(CyroNix.Data.BleMeasData))
+                {
+                    // モード1表示
+                    DispR1();
+                }
+                else
+                {
+                    MessageBox.Show("受信データが正しくありません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             // Ack_flg is not cleared here. It is reset through InitFlg before the next command,
             // and until then every tick in which TimerBleCheck is still enabled would see it
@@ -603,10 +611,17 @@ namespace Win10MultiPeripheralsSample
                     MessageBox.Show("書き込み完了", "通知", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            // GL_flg ends a log download. The Get and End buttons are re-enabled only here,
-            // because BtnLogGet_Click starts no timeout timer.
+            // GL_flg ends a log download, and TimerCM1's timeout with it. While log records keep
+            // coming in, the timeout starts again.
+            if (TabCtrlMode.Enabled && !BtnLogGet.Enabled && CyroNix.Data.StructMeasData1.Count != m_LogCount)
+            {
+                m_LogCount = CyroNix.Data.StructMeasData1.Count;
+                TimerCM1.Stop();
+                TimerCM1.Start();
+            }
             if (GL_flg)
             {
+                TimerCM1.Enabled = false;
                 BtnLogGet.Enabled = true;
                 BtnEnd.Enabled = true;
                 GL_flg = false;
@@ -713,9 +728,8 @@ namespace Win10MultiPeripheralsSample
             }
             catch (Exception ex)
             {
-                // The message is built but never written to the log, so a parse failure shows only
-                // as a false return.
                 string logstr = "ERROR(Mode1Get):" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
+                Log.Write(logstr);
                 return false;
             }
         }
