@@ -396,7 +396,7 @@ namespace CalteTra
                         dispStr += "12:tP.Er";
                         break;
                     case (int)Const.DEVICESTATUS.SEN_LOG_ERROR:
-                        LblDeviceStatus.Visible = false;
+                        LblDeviceStatus.Visible = true;
                         dispStr += "13:L.Err";
                         break;
                     case (int)Const.DEVICESTATUS.SEN_SMODE_ERROR:
@@ -838,6 +838,11 @@ namespace CalteTra
 #endif
             }
 
+            // A write that failed is reported, so that the data is not taken as saved.
+            if (!result)
+            {
+                MessageBox.Show("CSVファイルを保存できませんでした。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             return result;
         }
 
@@ -899,6 +904,8 @@ namespace CalteTra
 #if DEBUG
                 Console.WriteLine("ERROR:" + err.Message + ", " + err.Source + ", " + err.TargetSite);
 #endif
+                Log.Write("ERROR:" + err.Message + ", " + err.Source + ", " + err.TargetSite);
+                MessageBox.Show(err.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -927,7 +934,10 @@ namespace CalteTra
                 }
 
                 // CVS表示ファイル保存確認ダイレクション
-                CsvOutputCheckDialog();
+                if (CsvOutputCheckDialog() == false)
+                {
+                    return;
+                }
 
                 Def.DateNow = System.DateTime.Now;
                 Data.StartTime = Def.DateNow;

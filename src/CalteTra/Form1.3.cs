@@ -66,6 +66,7 @@ namespace CalteTra
                 {
                     // One slot per sensor, indexed the same way as Def.ConDevice (0 to 3).
                     double[] samplingRate = new double[4];// それぞれのレートを取得
+                    bool saved = true;
                     string unitName = UnitName;
 
                     // In log measurement only device 0 is saved, and its rate comes from the Mode1
@@ -81,11 +82,11 @@ namespace CalteTra
                         {
                             String decimalStr = Def.GetDecimalPointFormat();
 
-                            m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[0], StructMeasData1, samplingRate[0], SenserRange.Hi, SenserRange.Lo, unitName, 0);
+                            saved &= m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[0], StructMeasData1, samplingRate[0], SenserRange.Hi, SenserRange.Lo, unitName, 0);
                         }
                         else
                         {
-                            m_csv.MadeMeasCsvFile(Def.LogFileName + "-" + Def.ConDevice[0], StructMeasData1, samplingRate[0], SenserRange.Hi, SenserRange.Lo, unitName, 0);
+                            saved &= m_csv.MadeMeasCsvFile(Def.LogFileName + "-" + Def.ConDevice[0], StructMeasData1, samplingRate[0], SenserRange.Hi, SenserRange.Lo, unitName, 0);
                         }
                     }
                     else
@@ -102,30 +103,37 @@ namespace CalteTra
                             }
 
                             samplingRate[0] = Def.GetSamplingRate(RsvSampling[0]);
-                            m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[0], StructMeasData1, samplingRate[0], SenserRange.Hi, SenserRange.Lo, unitName, 0);
+                            saved &= m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[0], StructMeasData1, samplingRate[0], SenserRange.Hi, SenserRange.Lo, unitName, 0);
 
                             // An empty entry in Def.ConDevice marks an unused slot, so no file is
                             // made for it.
                             if (Def.ConDevice[1] != "")
                             {
                                 samplingRate[1] = Def.GetSamplingRate(RsvSampling[1]);
-                                m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[1], StructMeasData2, samplingRate[1], SenserRange.Hi, SenserRange.Lo, unitName, 1);
+                                saved &= m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[1], StructMeasData2, samplingRate[1], SenserRange.Hi, SenserRange.Lo, unitName, 1);
                             }
                             if (Def.ConDevice[2] != "")
                             {
                                 samplingRate[2] = Def.GetSamplingRate(RsvSampling[2]);
-                                m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[2], StructMeasData3, samplingRate[2], SenserRange.Hi, SenserRange.Lo, unitName, 2);
+                                saved &= m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[2], StructMeasData3, samplingRate[2], SenserRange.Hi, SenserRange.Lo, unitName, 2);
                             }
                             if (Def.ConDevice[3] != "")
                             {
                                 samplingRate[3] = Def.GetSamplingRate(RsvSampling[3]);
-                                m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[3], StructMeasData4, samplingRate[3], SenserRange.Hi, SenserRange.Lo, unitName, 3);
+                                saved &= m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[3], StructMeasData4, samplingRate[3], SenserRange.Hi, SenserRange.Lo, unitName, 3);
                             }
                         }
                     }
                     // saveRate records the display rate that was in effect for the data just
-                    // saved.
-                    saveRate = SamplingRate.DispRate;
+                    // saved; a write that failed is reported and leaves the data unsaved.
+                    if (saved)
+                    {
+                        saveRate = SamplingRate.DispRate;
+                    }
+                    else
+                    {
+                        MessageBox.Show("CSVファイルを保存できませんでした。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
 
                 return;
@@ -133,6 +141,8 @@ namespace CalteTra
             catch (Exception ex)
             {
                 String logMess = "ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite;
+                Log.Write(logMess);
+                MessageBox.Show(logMess, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -250,8 +260,12 @@ namespace CalteTra
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Any pending CSV output is handled before the display settings are read back and
-            // written to the ini file.
-            CsvOutputCheckDialog();
+            // written to the ini file; a save that failed keeps the window open.
+            if (CsvOutputCheckDialog() == false)
+            {
+                e.Cancel = true;
+                return;
+            }
 
             Def.RangeHi = DispRangeHi();
             Def.RangeLo = DispRangeLo();

@@ -975,6 +975,8 @@ namespace CalteTra
 
         private void CaptureScreen()
         {
+            // The capture of an earlier click that was not printed is released first.
+            screenBmp?.Dispose();
             screenBmp = CaptureControl(this);
         }
 

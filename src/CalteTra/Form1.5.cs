@@ -40,14 +40,13 @@ namespace CalteTra
                 }
                 // Nothing is written when no measurement is held. saveRate is recorded only after
                 // a successful write and then drives the save button's enabled state.
-                if (0 < StructMeasData1.Count)
+                if (0 < StructMeasData1.Count && MadeCsvDisp())
                 {
-                    MadeCsvDisp();
                     saveRate = SamplingRate.DispRate;
                     ChangeBtnSaveCsvEnable();
                 }
             }
-            catch (Exception ex){ string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() }); }
+            catch (Exception ex){ Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void MenuAvarage_Click(object sender, EventArgs e)
@@ -65,7 +64,7 @@ namespace CalteTra
                     CreatePlotData();
                 }
             }
-            catch (Exception ex) { string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() }); }
+            catch (Exception ex) { Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void MenuCoefficient_Click(object sender, EventArgs e)
@@ -81,7 +80,7 @@ namespace CalteTra
                     CreatePlotData();
                 }
             }
-            catch (Exception ex) { string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() }); }
+            catch (Exception ex) { Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void MenuLimitSetiing_Click(object sender, EventArgs e)
@@ -340,7 +339,10 @@ namespace CalteTra
             {
                 return;
             }
-            CsvOutputCheckDialog();
+            if (false == CsvOutputCheckDialog())
+            {
+                return;
+            }
             LabelIntialize(false);
             DispStrIntialize();
             LogClearPlotData();
@@ -365,7 +367,7 @@ namespace CalteTra
             XXX_flg = false;
 
 
-            Def.CsvFileName = TxtWriteFileName.Text;
+            if (TxtWriteFileName.Text != "") Def.CsvFileName = TxtWriteFileName.Text;
 
             // Button2 (No) is the default so a stray Enter does not start logging before the
             // device's log sending is on. Only Yes continues; No and Cancel leave the form
@@ -399,7 +401,10 @@ namespace CalteTra
                 {
                     return;
                 }
-                CsvOutputCheckDialog();     //自動output管理
+                if (false == CsvOutputCheckDialog())     //自動output管理
+                {
+                    return;
+                }
 
                 Def.DateNow = DateTime.Now;     //csv用dateTime取得
                 Data.StartTime = Def.DateNow;
@@ -415,7 +420,7 @@ namespace CalteTra
                 m_formBle.BleLogStart();
                 DispProgressDialog();
             }
-            catch (Exception ex) { string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() }); }
+            catch (Exception ex) { Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         #region プログレスバー　
@@ -526,7 +531,7 @@ namespace CalteTra
                     CreatePlotData();
                 }
             }
-            catch (Exception ex) { string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() }); }
+            catch (Exception ex) { Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
         #endregion
         

@@ -409,13 +409,14 @@ namespace CalteTra
                 Def.BleSelectedDeviceName = iniFile.GetString("BLE", "SelectedDevice", "");
                 Def.DispLimit = iniFile.GetInt("DISP", "DispLimit", 1);
                 Def.DispDataCount = iniFile.GetInt("DISP", "DispDataCount", 30000);
+                ret = true;
             }
             catch (FormatException e)
             {
                 string strMessageText;
                 strMessageText = "ERROR:" + e.Message + ", " + e.Source + ", " + e.TargetSite;
+                Log.Write(strMessageText);
             }
-            // This returns the initial value of ret on every path.
             return ret;
         }
 
@@ -469,11 +470,13 @@ namespace CalteTra
                 iniFile.WriteString("BLE", "SelectedDevice", Def.BleSelectedDeviceName ?? "");
                 iniFile.WriteString("DISP", "DispLimit", Def.DispLimit.ToString());
                 iniFile.WriteString("DISP", "DispDataCount", Def.DispDataCount.ToString());
+                ret = true;
             }
             catch (FormatException e)
             {
                 string strMessageText;
                 strMessageText = "ERROR:" + e.Message + ", " + e.Source + ", " + e.TargetSite;
+                Log.Write(strMessageText);
             }
 
             return ret;

@@ -1,18 +1,21 @@
 using CyroNix.Common;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace CalteTra
 {
     /// <summary>
     /// Starts and stops BLE sessions. Each Start method launches background tasks and returns at
-    /// once. The tasks run until BleStop sets EndFlg, and then ConnectJob is called a second time
-    /// to end the session.
+    /// once. The tasks run until BleStop cancels their session's EndFlg, and then ConnectJob is
+    /// called a second time to end the session.
     /// </summary>
     public class FormBLE
     {
-        private bool EndFlg;
-        public static bool adv_find;
+        // Each Start makes a new one, so a stop reaches the tasks of the session it ends even when
+        // another session has started since.
+        private CancellationTokenSource EndFlg = new CancellationTokenSource();
+        public static volatile bool adv_find;
         private Bluetooth_LE m_BLEset;
         /// <summary>
         /// Returns right away, and the return value is always false. Four devices, one per
@@ -23,11 +26,11 @@ namespace CalteTra
         {
             bool ret = false;
 
-            EndFlg = false;
+            CancellationToken end = (EndFlg = new CancellationTokenSource()).Token;
 
             Task.Run(async () =>
            {
-               // Task.WhenAll finishes only when all four device tasks have seen EndFlg. The outer
+               // Task.WhenAll finishes only when all four device tasks have seen the stop. The outer
                // Task.Run is not awaited, so callers never see that completion.
                await Task.WhenAll(new[] { Def.ConDevice[0], Def.ConDevice[1], Def.ConDevice[2], Def.ConDevice[3] }
                    .Select(targetDeviceName =>
@@ -42,11 +45,15 @@ namespace CalteTra
                         //Bluetooth Low Energy 使用無し
                         device.LogReceive_flg = false;
                        // The search runs for a fixed 3 s window before it is ended and the connect
-                       // is attempted. A device that is not found in that window is still passed
-                       // to ConnectJob.
+                       // is attempted, unless the session was stopped meanwhile. A device that is
+                       // not found in that window is still passed to ConnectJob.
                        device.BleDeviceSearhStart();
                        await Task.Delay(3000);
                         device.BleDeviceSearhEnd();
+                       if (end.IsCancellationRequested)
+                       {
+                           return;
+                       }
                        device.ConnectJob();
                        // Polls every 1 s until the connect job reports it is no longer busy.
                        do
@@ -54,14 +61,13 @@ namespace CalteTra
                            await Task.Delay(1000);
                        } while (device.BleConnectBusy);
 
-                       // Polls EndFlg every 100 ms. EndFlg is a plain field written from another
-                       // thread by BleStop.
+                       // Polls the session's stop every 100 ms.
                        do
                        {
                            await Task.Delay(100);
-                       } while (EndFlg == false);
+                       } while (!end.IsCancellationRequested);
 
-                       // The second ConnectJob call comes after EndFlg, and these methods use it
+                       // The second ConnectJob call comes after the stop, and these methods use it
                        // to close the session.
                        device.ConnectJob();
                    })));
@@ -77,7 +83,7 @@ namespace CalteTra
         {
             bool ret = false;
 
-            EndFlg = false;
+            CancellationToken end = (EndFlg = new CancellationTokenSource()).Token;
 
             Task.Run(async () =>
            {
@@ -98,6 +104,10 @@ namespace CalteTra
                        m_BLEset.BleDeviceSearhStart();
                        await Task.Delay(3000);
                         m_BLEset.BleDeviceSearhEnd();
+                       if (end.IsCancellationRequested)
+                       {
+                           return;
+                       }
                        m_BLEset.ConnectJob();
                        do
                        {
@@ -109,7 +119,7 @@ namespace CalteTra
                        do
                        {
                            await Task.Delay(100);
-                       } while (EndFlg == false);
+                       } while (!end.IsCancellationRequested);
 
                        m_BLEset.ConnectJob();
                        Win10MultiPeripheralsSample.FormMode.Rcv_flg = false;
@@ -126,7 +136,7 @@ namespace CalteTra
         {
             bool ret = false;
 
-            EndFlg = false;
+            CancellationToken end = (EndFlg = new CancellationTokenSource()).Token;
 
             Task.Run(async () =>
            {
@@ -152,7 +162,7 @@ namespace CalteTra
                        {
                            if (adv_find == false)
                            {
-                               if (EndFlg == false)
+                               if (!end.IsCancellationRequested)
                                {
                                    continue;
                                }
@@ -188,7 +198,7 @@ namespace CalteTra
                            {
                                sendGL();
                            }
-                       } while (EndFlg == false);
+                       } while (!end.IsCancellationRequested);
 
                        m_BLEset.ConnectJob();
                        Win10MultiPeripheralsSample.FormMode.Rcv_flg = false;
@@ -198,12 +208,12 @@ namespace CalteTra
         }
 
         /// <summary>
-        /// Only sets EndFlg. Teardown happens in the running tasks, up to 100 ms later.
+        /// Only cancels the session's EndFlg. Teardown happens in the running tasks, up to 100 ms later.
         /// </summary>
         public bool BleStop()
         {
             bool ret = false;
-            EndFlg = true;
+            EndFlg.Cancel();
             return ret;
         }
 

@@ -87,7 +87,57 @@ namespace CalteTra.Tests
             }
             using (new Dialogs()) form.Close();
         });
-    
+
+        // A stop while the gauges are still being searched for ends the session before it connects: no reading
+        // comes in after it, and the next measurement connects as usual.
+        [Fact]
+        public void StopDuringTheSearchEndsTheSessionUnconnected() => Ui.Run(dir =>
+        {
+            var form = Ui.Start();
+            Def.CsvDirPath = dir;
+            Def.DispLimit = 0;
+            Connect(form, 1);
+            using (new Dialogs().On("現在のグラフをクリアします。", DialogResult.OK).On("保存しますか", DialogResult.No))
+            {
+                Ui.Click(form, "BtnMeasStart");
+                Ui.Click(form, "BtnMeasStop");
+                Ui.Pump(5000);
+            }
+            Assert.Empty(Data.StructMeasData1);
+            Measure(form, 2);
+            using (new Dialogs()) Ui.Click(form, "BtnMeasStop");
+            using (new Dialogs()) form.Close();
+        });
+
+        // Job 5's failures are reported at the stop: a save folder that cannot be written, and a gauge that sent
+        // nothing (out of range), after which the other gauge's file is still there.
+        [Fact]
+        public void StopReportsWhatItCouldNotSave() => Ui.Run(dir =>
+        {
+            var form = Ui.Start();
+            Def.DispLimit = 0;
+            Connect(form, 1);
+            Def.CsvDirPath = "/proc";
+            Measure(form, 1);
+            using (var d = new Dialogs())
+            {
+                Ui.Click(form, "BtnMeasStop");
+                Assert.Contains("CSVファイルを保存できませんでした。", d.Seen);
+            }
+
+            Def.CsvDirPath = dir;
+            Def.ConDevice[1] = "Rbt009";
+            Measure(form, 1);
+            using (var d = new Dialogs())
+            {
+                Ui.Click(form, "BtnMeasStop");
+                Assert.Contains(d.Seen, s => s.StartsWith("ERROR:"));
+            }
+            Assert.Single(Directory.GetFiles(dir, Def.CsvFileName + "-Rbt001-1-*.csv"));
+            Def.ConDevice[1] = "";
+            using (new Dialogs()) form.Close();
+        });
+
         // Job 8 under a measurement: with the display-data limit on, the rows are streamed while measuring into
         // "<name>-<gauge>-1-<date>-<time>.csv", numbered 1, 2, … like the bulk writer.
         [Fact]

@@ -6,9 +6,11 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Windows.Forms;
+using CalteTra.CustomControlLibrary;
 using CyroNix;
 using CyroNix.Common;
 using Win10MultiPeripheralsSample;
+using Windows.Devices.Bluetooth;
 using Windows.Devices.Bluetooth.GenericAttributeProfile;
 using Windows.Security.Cryptography;
 using Xunit;
@@ -281,9 +283,10 @@ namespace CalteTra.Tests
         }
 
         // Live readings: a 20-character frame, a 19-character integer frame (the point is put in) and a
-        // 20-character frame in two notifications are taken; a frame with a wrong BCC is dropped.
+        // 20- and a 19-character frame in two notifications each are taken; a frame with a wrong BCC is
+        // dropped. A log whose header comes in two notifications starts its first record after the header.
         [Fact]
-        public void LiveFramesAreParsedAndBadBccDropped() => Ui.Run(dir =>
+        public void FramesAreParsedAcrossNotificationsAndBadBccDropped() => Ui.Run(dir =>
         {
             Data.InitStructData();
             Data.RsvMeasDataCount[0] = 0;
@@ -297,11 +300,100 @@ namespace CalteTra.Tests
             Notify(ble, "+9.9992P900250005000");
             Notify(ble, "+1.500");
             Notify(ble, "2P900250005096");
-            Assert.Equal(new[] { 1.25, 1234, 1.5 }, Data.StructMeasData1.Select(m => m.MeasData));
+            Notify(ble, "+1234");
+            Notify(ble, "2P90025000506C");
+            Assert.Equal(new[] { 1.25, 1234, 1.5, 1234 }, Data.StructMeasData1.Select(m => m.MeasData));
             Assert.All(Data.StructMeasData1, m => Assert.Equal("MPa", m.Unit));
             Assert.Equal("9.0", Data.StructMeasData1[0].Battery);
             Assert.Equal(5, Data.RsvSampling[0]);
             Assert.Equal(Data.StructMeasData1[0].MeasTime.AddSeconds(2), Data.StructMeasData1[2].MeasTime);
+
+            Data.InitStructData();
+            Data.RsvMeasDataCount[0] = 0;
+            ble.LogReceive_flg = true;
+            Notify(ble, "ssss2031020304");
+            Notify(ble, "050605+1.2502P900250");
+            Notify(ble, "005098");
+            Assert.Equal(1.25, Data.StructMeasData1.Single().MeasData);
+            Assert.Equal(new DateTime(2031, 2, 3, 4, 5, 6), Data.StructMeasData1[0].MeasTime);
+        });
+
+        // A connect that fails at a GATT step (here a notify UUID the gauge lacks) leaves the link free, so
+        // the next connect, with the right UUID, goes through.
+        [Fact]
+        public void AFailedConnectCanBeRetried() => Ui.Run(dir =>
+        {
+            string notify = Def.BleNotifyReadUUID;
+            var ble = new Bluetooth_LE();
+            try
+            {
+                Def.BleNotifyReadUUID = Guid.NewGuid().ToString();
+                ble.Init("Rbt001");
+                ble.BleDeviceSearhStart();
+                Ui.Pump(3000);
+                ble.BleDeviceSearhEnd();
+                ble.ConnectJob();
+                Assert.True(Ui.WaitFor(() => !ble.BleConnectBusy));
+                Assert.Equal(4, ble.BleStat.ConnectEnable);
+
+                Def.BleNotifyReadUUID = notify;
+                ble.Init("Rbt001");
+                ble.ConnectJob();
+                Assert.True(Ui.WaitFor(() => !ble.BleConnectBusy && ble.BleStat.StateText.Contains("接続中:")), ble.BleStat.StateText);
+            }
+            finally
+            {
+                Def.BleNotifyReadUUID = notify;
+                ble.ConnectJob();
+            }
+        });
+
+        // Replies that go wrong once the link drops: a Mode1 reply that is no whole record is reported and not
+        // shown, and a log download that never ends times out and frees ログ取得 and 終了 again.
+        [Fact]
+        public void BadOrMissingRepliesAreReported() => Ui.Run(dir =>
+        {
+            var form = Ui.Start();
+            BleTests.Connect(form, 1);
+            DeviceSetting(form, (dialog, seen) =>
+            {
+                Ui.Click(dialog, "BtnReCon");
+                Ui.Assert(Ui.WaitFor(() => Ui.Get<Button>(dialog, "BtnEnd").Enabled), "no ACK to CM1");
+                var ble = Ui.Get<Bluetooth_LE>(Ui.Get<FormBLE>(dialog, "m_formBleSet"), "m_BLEset");
+                Ui.Get<BluetoothLEDevice>(ble, "m_BluetoothLeConnectedDevice").Dispose();
+                string rate = Ui.Get<ComboBox>(dialog, "CmbBoxSamplingRate").Text;
+
+                Ui.Click(dialog, "BtnMode1Read");
+                Notify(ble, "\x02R10021P\x03");
+                Ui.Assert(Ui.WaitFor(() => seen.Contains("受信データが正しくありません。"), 2500), "R1: no message");
+                Assert.DoesNotContain("タイムアウト", seen);
+                Assert.Equal(rate, Ui.Get<ComboBox>(dialog, "CmbBoxSamplingRate").Text);
+
+                Ui.Get<TabControl>(dialog, "TabCtrlMode").SelectedTab = Ui.Get<TabPage>(dialog, "tabLog");
+                Ui.Click(dialog, "BtnLogGet");
+                Ui.Assert(Ui.WaitFor(() => seen.Contains("タイムアウト"), 15000), "GL: no time-out");
+                Assert.True(Ui.Get<Button>(dialog, "BtnLogGet").Enabled && Ui.Get<Button>(dialog, "BtnEnd").Enabled);
+            });
+            Ui.WaitFor(() => !FormMode.Rcv_flg);
+            using (new Dialogs()) form.Close();
+        });
+
+        // The log name takes half-width katakana with small kana, ー and ﾟ; the minus scale takes a value below zero.
+        [Fact]
+        public void LogNameAndMinusScaleInputsAreChecked() => Ui.Run(dir =>
+        {
+            using (var dialog = new FormMode())
+            {
+                Func<string, string, bool> ok = (box, text) =>
+                {
+                    var t = Ui.Get<CustomTextBox>(dialog, box);
+                    t.Text = text;
+                    return t.InputCheck(out _);
+                };
+                Assert.True(ok("TxtLogName", "ｷｬﾘﾌﾞﾚｰｼｮﾝ") && ok("TxtLogName", "ﾊﾟｰﾂ"));
+                Assert.False(ok("TxtLogName", "log"));
+                Assert.True(ok("TxtScaleMainus", "-100"));
+            }
         });
 
         // NAK: a W1 the gauge refuses (sampling code 00, which no rate name maps to) is answered with NAK,

@@ -141,6 +141,7 @@ namespace CalteTra.Tests
 
         // Job 7: after a measurement is re-sampled at another rate, switching to file mode offers to save the
         // screen; Yes writes "[name]-[rate]-1-<date>.csv" in the save folder, and that file opens to the same chart.
+        // Into a folder that cannot be written, the saves offered at 測定開始 and at closing say so and keep the data.
         [Fact]
         public void ScreenIsSavedAsCsvAndReopensAlike() => Ui.Run(dir =>
         {
@@ -153,6 +154,18 @@ namespace CalteTra.Tests
             using (new Dialogs()) Ui.Click(form, "BtnMeasStop");
             Ui.Click(form, "MenuSamplingKind_5");   // 2 sec
             double[] shown = Chart(form);
+
+            Def.CsvDirPath = "/proc";
+            using (var d = new Dialogs().On("クリア", DialogResult.OK).On("保存しますか", DialogResult.Yes))
+            {
+                Ui.Click(form, "BtnMeasStart");
+                Assert.Contains("CSVファイルを保存できませんでした。", d.Seen);
+            }
+            Assert.False(Ui.Get<bool>(form, "MeasureStartFlg"));
+            Assert.Equal(shown, Chart(form));
+            using (new Dialogs().On("保存しますか", DialogResult.Yes)) form.Close();
+            Assert.True(form.Visible);
+            Def.CsvDirPath = dir;
 
             using (var d = new Dialogs().On("クリア", DialogResult.OK).On("保存しますか", DialogResult.Yes))
             {

@@ -41,19 +41,22 @@ namespace CalteTra.Tests
             using (new Dialogs()) form.Close();
         }
 
-        // Job 11: 移動平均 shows the current count, 設定保存 sets it and the label shows it.
+        // Job 11: 移動平均 shows the current count, 設定保存 sets it and the label shows it; an edit after the
+        // save that is discarded on closing leaves the saved count.
         [Fact]
         public void AverageCountIsSetInItsDialog() => Ui.Run(dir =>
         {
             var form = StartConnected();
             string shown = null;
-            Answer(form, "MenuAvarage", "移動平均設定", d =>
+            var seen = Answer(form, "MenuAvarage", "移動平均設定", d =>
             {
                 shown = Ui.Get<TextBox>(d, "TxtMoveAverage").Text;
                 Ui.Get<TextBox>(d, "TxtMoveAverage").Text = "8";
                 Ui.Click(d, "BtnWrite");
+                Ui.Get<TextBox>(d, "TxtMoveAverage").Text = "9";
                 Ui.Click(d, "BtnEnd");
-            });
+            }).Seen;
+            Assert.Contains("設定が修正されています。破棄して終了しますか？", seen);
             Assert.Equal("1", shown);
             Assert.Equal(8, Def.AverageCount);
             Assert.Equal("8", Ui.Get<Label>(form, "LblAverage").Text);
@@ -94,7 +97,8 @@ namespace CalteTra.Tests
             Close(form);
         });
 
-        // Job 14: 設定保存 sets the coefficient; an unsaved edit makes 閉じる ask before discarding it.
+        // Job 14: 設定保存 sets the coefficient; an unsaved edit, after a save or not, makes 閉じる ask before
+        // discarding it.
         [Fact]
         public void CoefficientIsSetAndAnUnsavedEditIsDiscardedOnAsking() => Ui.Run(dir =>
         {
@@ -104,6 +108,7 @@ namespace CalteTra.Tests
             {
                 Ui.Get<TextBox>(d, "TxtCoefficient").Text = "2.5";
                 Ui.Click(d, "BtnWrite");
+                Ui.Get<TextBox>(d, "TxtCoefficient").Text = "4";
                 Ui.Click(d, "BtnEnd");
             });
             Assert.Equal(2.5, Def.Coefficient);
@@ -120,7 +125,7 @@ namespace CalteTra.Tests
         });
 
         // Job 15: an upper limit below the lower one is refused; valid limits are set, shown and
-        // move the limit lines at the next render.
+        // move the limit lines at the next render; an edit after the save is discarded on closing.
         [Fact]
         public void LimitsAreSetUnlessUpperIsBelowLower() => Ui.Run(dir =>
         {
@@ -136,9 +141,11 @@ namespace CalteTra.Tests
                 Ui.Get<TextBox>(d, "TxtLimitHi").Text = "2.5";
                 Ui.Get<TextBox>(d, "TxtLimitLo").Text = "-1.25";
                 Ui.Click(d, "BtnWrite");
+                Ui.Get<TextBox>(d, "TxtLimitHi").Text = "3";
                 Ui.Click(d, "BtnEnd");
             }).Seen;
             Assert.Contains("上限値が下限値より小さくなっています。", seen);
+            Assert.Contains("設定が修正されています。破棄して終了しますか？", seen);
             Assert.Equal(0, refused);
             Assert.Equal(2.5, Def.LimitHi);
             Assert.Equal(-1.25, Def.LimitLo);

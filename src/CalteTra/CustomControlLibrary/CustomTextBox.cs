@@ -4,6 +4,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace CalteTra.CustomControlLibrary
 {
@@ -133,11 +134,11 @@ namespace CalteTra.CustomControlLibrary
             // ただし、未入力の場合は除く
             if (this.CheckedKind == InputCheckedKind.Currency)
             {
-                // An empty box is left empty. Any other text must convert with Convert.ToInt32, so
-                // text that is not an integer throws here.
-                if (this.Text.Length != 0)
+                // An empty box is left empty, and so is text that is not an int; the check on
+                // validating then reports it.
+                if (this.Text.Length != 0 && int.TryParse(this.Text, out int value))
                 {
-                    this.Text = Convert.ToInt32(this.Text).ToString("C");
+                    this.Text = value.ToString("C");
                 }
             }
 
@@ -157,12 +158,14 @@ namespace CalteTra.CustomControlLibrary
             // の文字にする
             if (this.CheckedKind == InputCheckedKind.Currency)
             {
-                // Removes only the first backslash currency sign and all commas, so the box holds
-                // plain digits while it is edited. For example, "\1,234" becomes "1234".
-                int head = this.Text.IndexOf("\\");
+                // Removes only the first currency sign of the current culture and all its group
+                // separators, so the box holds plain digits while it is edited. For example,
+                // "¥1,234" becomes "1234".
+                NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
+                int head = this.Text.IndexOf(format.CurrencySymbol);
                 if (head >= 0)
                 {
-                    this.Text = this.Text.Remove(head, 1).Replace(",", string.Empty);
+                    this.Text = this.Text.Remove(head, format.CurrencySymbol.Length).Replace(format.CurrencyGroupSeparator, string.Empty);
                 }
             }
             // 基本の処理を実行する
@@ -414,7 +417,7 @@ namespace CalteTra.CustomControlLibrary
         /// </summary>
         [Bindable(true)]
         [Category("追加プロパティ 入力制限")]
-        [DefaultValue(true)]
+        [DefaultValue(0)]
         [Description("小数点以下の桁数\nInputCheckedがDecimalのときのみ")]
         public int DecimalPlace
         {
@@ -438,7 +441,7 @@ namespace CalteTra.CustomControlLibrary
         /// </summary>
         [Bindable(true)]
         [Category("追加プロパティ 入力制限")]
-        [DefaultValue(true)]
+        [DefaultValue(typeof(decimal), "0")]
         [Description("入力上限値\nUsedLimitが有効かつInputCheckedがDecimalのときのみ")]
         public decimal MaxValue
         {
@@ -450,7 +453,7 @@ namespace CalteTra.CustomControlLibrary
         /// </summary>
         [Bindable(true)]
         [Category("追加プロパティ 入力制限")]
-        [DefaultValue(true)]
+        [DefaultValue(typeof(decimal), "0")]
         [Description("入力下限値\nUsedLimitが有効かつInputCheckedがDecimalのときのみ")]
         public decimal MinValue
         {
@@ -473,13 +476,14 @@ namespace CalteTra.CustomControlLibrary
                 {
                     if (this.Text.Length != 0)
                     {
-                        int head = this.Text.IndexOf("\\");
+                        NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
+                        int head = this.Text.IndexOf(format.CurrencySymbol);
                         string temp = string.Empty;
 
                         // 通貨記号、「,」を削除
                         if (head >= 0)
                         {
-                            temp = this.Text.Remove(head, 1).Replace(",", string.Empty);
+                            temp = this.Text.Remove(head, format.CurrencySymbol.Length).Replace(format.CurrencyGroupSeparator, string.Empty);
                         }
                         else
                         {
@@ -604,7 +608,7 @@ namespace CalteTra.CustomControlLibrary
                         break;
                     case InputCheckedKind.HalfSizeKatakana:
                         // 半角カタカナ
-                        Regex regHalfKat = new Regex(@"^[ｱ-ﾞ]+$");
+                        Regex regHalfKat = new Regex(@"^[ｦ-ﾟ]+$");
 
                         if (!regHalfKat.IsMatch(this.Text))
                         {
@@ -766,13 +770,14 @@ namespace CalteTra.CustomControlLibrary
                         break;
                     case InputCheckedKind.Currency:
                         // 通貨
-                        int  head = this.Text.IndexOf("\\");
+                        NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
+                        int  head = this.Text.IndexOf(format.CurrencySymbol);
                         string temp = string.Empty;
 
                         // 通貨記号、「,」を削除
                         if (head >= 0)
                         {
-                            temp = this.Text.Remove(head, 1).Replace(",", string.Empty);
+                            temp = this.Text.Remove(head, format.CurrencySymbol.Length).Replace(format.CurrencyGroupSeparator, string.Empty);
                         }
                         else
                         {
