@@ -1,5 +1,5 @@
 // Stand-in for ScottPlot 4's axis (ScottPlot.Renderable.Axis, reached as Plot.XAxis), written from
-// its callers in src/CalteTra/Form1.3.cs SelectTickSpacing (see ../shared/reference/gaps.md §B.3).
+// its callers in src/CalteTra/Form1.Menus.cs SelectTickSpacing (see ../shared/reference/gaps.md §B.3).
 // It places the ticks (manual spacing or an automatic 1-2-5 step) and formats their labels.
 using System;
 using System.Collections.Generic;

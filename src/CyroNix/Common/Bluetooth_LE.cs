@@ -375,6 +375,14 @@ namespace CyroNix.Common
         }
 
         /// <summary>
+        ///デバイス探査停止
+        /// </summary>
+        void DeviceWatcher_Stopped(DeviceWatcher sender, object e)
+        {
+            Util.WriteLine("[" + m_DeviceName + "] DeviceWatcher_Stopped.", "DeviceWatcher_Stopped");
+        }
+
+        /// <summary>
         ///デバイス接続
         /// </summary>
         async private void Connect()
@@ -542,6 +550,26 @@ namespace CyroNix.Common
             {
                 _ = "ERROR:" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString());
             }
+        }
+
+        /// <summary>
+        /// 接続情報クリア（ConnectInfoDisposeで破棄した接続情報の参照を外す）
+        /// 検出したデバイス(m_TargetDeviceInfomation)は再接続に使うので残す
+        /// </summary>
+        private void ConnectInfoClear()
+        {
+            if (m_CharacteristicNotify != null)
+            {
+                m_CharacteristicNotify.ValueChanged -= ReceiveNotification;
+            }
+            if (m_BluetoothLeConnectedDevice != null)
+            {
+                m_BluetoothLeConnectedDevice.ConnectionStatusChanged -= ConnectionStatusChanged;
+            }
+            m_CharacteristicNotify = null;
+            m_CharacteristicWrite = null;
+            m_GattPrimaryService = null;
+            m_BluetoothLeConnectedDevice = null;
         }
 
         private void ConnectionStatusChanged(BluetoothLEDevice sender, object e)
