@@ -361,10 +361,10 @@ namespace CalteTra
         private void modeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // 制限のLBC
-            IIIX_flg = false;
-            VIX_flg = false;
-            IXX_flg = false;
-            XXX_flg = false;
+            LogSearchStart_flg = false;
+            LogDeviceFound_flg = false;
+            LogRequest_flg = false;
+            LogReceiveStart_flg = false;
 
 
             if (TxtWriteFileName.Text != "") Def.CsvFileName = TxtWriteFileName.Text;
@@ -475,21 +475,21 @@ namespace CalteTra
                     progressPercentage = (progressPercentage + 1);
                 }
                 // Stage flags override the counted value and are checked in order, so a later
-                // stage always wins. XXX_flg is checked last and forces 100 regardless of the
-                // others.
-                if (IIIX_flg == true && VIX_flg == false && IXX_flg == false )
+                // stage always wins. LogReceiveStart_flg is checked last and forces 100 regardless
+                // of the others.
+                if (LogSearchStart_flg == true && LogDeviceFound_flg == false && LogRequest_flg == false )
                 {
                     progressPercentage = 30;
                 }
-                if (IIIX_flg == true && VIX_flg == true && IXX_flg == false)
+                if (LogSearchStart_flg == true && LogDeviceFound_flg == true && LogRequest_flg == false)
                 {
                     progressPercentage = 60;
                 }
-                if (IIIX_flg == true && VIX_flg == true && IXX_flg == true)
+                if (LogSearchStart_flg == true && LogDeviceFound_flg == true && LogRequest_flg == true)
                 {
                     progressPercentage = 90;
                 }        
-                if(XXX_flg == true)
+                if(LogReceiveStart_flg == true)
                 {
                     progressPercentage = 100;
                 }          

@@ -21,7 +21,7 @@ namespace CalteTra
         {
             // Saves the caller's cursor so the finally block can restore it on every path,
             // including when BleStop or CSV writing throws.
-            Cursor wcurBlule = Cursor.Current;
+            Cursor savedCursor = Cursor.Current;
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -71,7 +71,7 @@ namespace CalteTra
 
                     // In log measurement only device 0 is saved, and its rate comes from the Mode1
                     // write settings rather than from RsvSampling.
-                    if (log_flg == true)
+                    if (LogReceiveEnd_flg == true)
                     {
                         samplingRate[0] = Def.GetSamplingRate(Mode.Mode1WriteData.SamplingRate);
 
@@ -154,7 +154,7 @@ namespace CalteTra
                 ChangeBtnEnable();
                 ChangeMenuEnable();
 
-                Cursor.Current = wcurBlule;
+                Cursor.Current = savedCursor;
             }
         }
 

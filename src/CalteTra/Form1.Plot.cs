@@ -208,12 +208,12 @@ namespace CalteTra
                 double dataRate = SamplingRate.OriginalRate;
                 DateTime writeDate;                         
                 DateTime newWriteDate;
-                DateTime fileEndTime = Data.StructMeasData1[0].MeasTime;
+                DateTime fileFirstDataTime = Data.StructMeasData1[0].MeasTime;
                 // The grid starts at the first sample's time; checkDate becomes the second grid
                 // time. For example, with dispRate 0.5 the grid runs t0, t0+0.5, t0+1.0 and so on.
-                DateTime checkDate = fileEndTime.AddSeconds(dispRate);
+                DateTime checkDate = fileFirstDataTime.AddSeconds(dispRate);
                 DateTime fileLastDataTime = Data.StructMeasData1[dataNum - 1].MeasTime;
-                writeDate = fileEndTime;
+                writeDate = fileFirstDataTime;
                 newWriteDate = checkDate;
                 int startpoint = 0;
 
@@ -587,10 +587,10 @@ namespace CalteTra
             // Stopped for the duration of the tick and restarted in finally, so rendering keeps
             // running even when a step throws.
             PlotRenderTimer.Stop();
-            if (log_flg)
+            if (LogReceiveEnd_flg)
             {
                 MeasStop();             //計測終了処理
-                log_flg   = false;
+                LogReceiveEnd_flg   = false;
                 if(LogMode)
                 {
                
@@ -1014,21 +1014,21 @@ namespace CalteTra
             try
             {
                 // 取り込んだ画像の拡大率を取得
-                float hajuFlag = 1;
-                float sitabarifactor = 20;
+                float scale = 1;
+                float topMargin = 20;
                 // Mono gives empty clip bounds here: the page's printable bounds are used instead
                 RectangleF pageBounds = e.Graphics.VisibleClipBounds.IsEmpty ? e.MarginBounds : e.Graphics.VisibleClipBounds;
                 if (screenBmp.Width > pageBounds.Width)   // 横幅を超えている？
                 {
-                    hajuFlag = (float)pageBounds.Width / (float)(screenBmp.Width);
+                    scale = (float)pageBounds.Width / (float)(screenBmp.Width);
                 }
-                if ((float)((float)(screenBmp.Height + sitabarifactor) * hajuFlag) > (float)pageBounds.Height)
+                if ((float)((float)(screenBmp.Height + topMargin) * scale) > (float)pageBounds.Height)
                 {
-                    hajuFlag = (float)pageBounds.Height / (float)(screenBmp.Height + sitabarifactor);
+                    scale = (float)pageBounds.Height / (float)(screenBmp.Height + topMargin);
                 }
                 // The image is drawn 20 units down from the top of the page, and that margin was
                 // already counted when the height was fitted.
-                e.Graphics.DrawImage(screenBmp, 0, sitabarifactor, (float)(screenBmp.Width * hajuFlag), (float)(screenBmp.Height * hajuFlag));
+                e.Graphics.DrawImage(screenBmp, 0, topMargin, (float)(screenBmp.Width * scale), (float)(screenBmp.Height * scale));
             }
             catch (Exception ex)
             {

@@ -31,16 +31,16 @@ namespace CalteTra
         int CsvRangeSelect;
 
         /// <summary>
-        /// ログ受信の進行状況（IIIX:開始 VIX:デバイス検出 IXX:接続・ログ要求 XXX:ログ受信開始）
+        /// ログ受信の進行状況（探査開始・デバイス検出・接続とログ要求・ログ受信開始）
         /// </summary>
-        public static bool IIIX_flg;
-        public static bool VIX_flg;
-        public static bool IXX_flg;
-        public static bool XXX_flg;
+        public static bool LogSearchStart_flg;
+        public static bool LogDeviceFound_flg;
+        public static bool LogRequest_flg;
+        public static bool LogReceiveStart_flg;
         /// <summary>
         /// ログ受信終了
         /// </summary>
-        public static bool log_flg;
+        public static bool LogReceiveEnd_flg;
 
         /// <summary>
         /// サンプリングレート情報・センサレンジ情報を、計測中は Def/Mode の設定から、

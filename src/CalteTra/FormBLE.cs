@@ -96,32 +96,32 @@ namespace CalteTra
                        m_BLEset.Init(targetDeviceName);
                        return m_BLEset;
                    })
-                   .Select(m_BLEset => Task.Run(async () =>
+                   .Select(device => Task.Run(async () =>
                    {
-                       m_BLEset.DevSetting_flg = true;
+                       device.DevSetting_flg = true;
                         //Bluetooth Low Energy 使用無し
-                       m_BLEset.LogReceive_flg = false;
-                       m_BLEset.BleDeviceSearhStart();
+                       device.LogReceive_flg = false;
+                       device.BleDeviceSearhStart();
                        await Task.Delay(3000);
-                        m_BLEset.BleDeviceSearhEnd();
+                        device.BleDeviceSearhEnd();
                        if (end.IsCancellationRequested)
                        {
                            return;
                        }
-                       m_BLEset.ConnectJob();
+                       device.ConnectJob();
                        do
                        {
                            await Task.Delay(1000);
-                       } while (m_BLEset.BleConnectBusy);
+                       } while (device.BleConnectBusy);
 
                         //NOTE:TORVOVAN-Monitorのセッティング項目を取得
-                        m_BLEset.SendCmdCM(1);
+                        device.SendCmdCM(1);
                        do
                        {
                            await Task.Delay(100);
                        } while (!end.IsCancellationRequested);
 
-                       m_BLEset.ConnectJob();
+                       device.ConnectJob();
                        Win10MultiPeripheralsSample.FormMode.Rcv_flg = false;
                    })));
            });
@@ -147,13 +147,13 @@ namespace CalteTra
                        m_BLEset.Init(targetDeviceName);
                        return m_BLEset;
                    })
-                   .Select(m_BLEset => Task.Run(async () =>
+                   .Select(device => Task.Run(async () =>
                    {
-                       m_BLEset.DevSetting_flg = false;
+                       device.DevSetting_flg = false;
                         //Bluetooth Low Energy 使用有り
-                        m_BLEset.LogReceive_flg = true;
-                       Form1.IIIX_flg = true;
-                       m_BLEset.BleDeviceSearhStart();
+                        device.LogReceive_flg = true;
+                       Form1.LogSearchStart_flg = true;
+                       device.BleDeviceSearhStart();
                        await Task.Delay(3000);
                        // Busy-waits with no delay while adv_find is false, so it keeps one
                        // thread-pool thread spinning until an advertisement is found or BleStop is
@@ -168,8 +168,8 @@ namespace CalteTra
                                }
                                else
                                {
-                                   m_BLEset.BleDeviceSearhEnd();
-                                   m_BLEset.LogReceive_flg = false;
+                                   device.BleDeviceSearhEnd();
+                                   device.LogReceive_flg = false;
                                    Win10MultiPeripheralsSample.FormMode.Rcv_flg = false;
                                    return;
                                }
@@ -179,28 +179,28 @@ namespace CalteTra
                                break;
                            }
                        }
-                       Form1.VIX_flg = true;
-                       m_BLEset.BleDeviceSearhEnd();
-                       m_BLEset.ConnectJob();
+                       Form1.LogDeviceFound_flg = true;
+                       device.BleDeviceSearhEnd();
+                       device.ConnectJob();
                        do
                        {
                            await Task.Delay(1000);
-                       } while (m_BLEset.BleConnectBusy);
+                       } while (device.BleConnectBusy);
 
                        // sendGL is sent once after connecting. The loop below then resends it
-                       // every 100 ms for as long as Form1.XXX_flg is false.
-                       Form1.IXX_flg = true;
+                       // every 100 ms for as long as Form1.LogReceiveStart_flg is false.
+                       Form1.LogRequest_flg = true;
                        sendGL();
                        do
                        {
                            await Task.Delay(100);
-                           if (Form1.XXX_flg == false)
+                           if (Form1.LogReceiveStart_flg == false)
                            {
                                sendGL();
                            }
                        } while (!end.IsCancellationRequested);
 
-                       m_BLEset.ConnectJob();
+                       device.ConnectJob();
                        Win10MultiPeripheralsSample.FormMode.Rcv_flg = false;
                    })));
            });

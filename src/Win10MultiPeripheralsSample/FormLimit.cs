@@ -83,9 +83,9 @@ namespace Win10MultiPeripheralsSample
 		private bool CheckMaxMin()
 		{
 			bool result = true;
-			double num = double.Parse(TxtLimitHi.Text);
-			double num2 = double.Parse(TxtLimitLo.Text);
-			if (num < num2)
+			double limitHi = double.Parse(TxtLimitHi.Text);
+			double limitLo = double.Parse(TxtLimitLo.Text);
+			if (limitHi < limitLo)
 			{
 				MessageBox.Show("上限値が下限値より小さくなっています。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				result = false;

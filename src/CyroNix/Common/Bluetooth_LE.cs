@@ -23,7 +23,7 @@ namespace CyroNix.Common
 
         private string s_rate = "";
         private int[] file_count = new int[4];
-        private int[] header_flg = new int[4];
+        private int[] row_count = new int[4];
 
 
         /// <summary>
@@ -745,7 +745,7 @@ namespace CyroNix.Common
                         // strips them, and the rest of the notification starts the header.
                         if (rcvData.Substring(0, 1) == "s")
                         {
-                           Form1.XXX_flg = true;
+                           Form1.LogReceiveStart_flg = true;
                             m_RcvDataSave = "";
                             m_RcvDataSave = StartPointSearch(rcvData);
                             LogStart = true;
@@ -816,7 +816,7 @@ namespace CyroNix.Common
                             LogReceive_flg = false;
                             LogStart = false;
 
-                            Form1.log_flg = true;
+                            Form1.LogReceiveEnd_flg = true;
 
                             Win10MultiPeripheralsSample.FormMode.GL_flg = true;
                         }
@@ -963,16 +963,16 @@ namespace CyroNix.Common
                     //状態取得（合格・不合格など）
                     chState = char.Parse(measCmdData.Substring(7, 1));
 
-                    //温度取得
-                    string sTemp = measCmdData.Substring(8, 2);
-                    // A temperature of "--" means no value and is stored as is. Otherwise the two
-                    // digits are tenths of a degree, so "23" becomes "2.3".
-                    if (sTemp != "--")
+                    //電池電圧取得
+                    string sBatt = measCmdData.Substring(8, 2);
+                    // A battery voltage of "--" means no value and is stored as is. Otherwise the
+                    // two digits are tenths of a volt, so "90" becomes "9.0".
+                    if (sBatt != "--")
                     {
-                        double fTempDeg;
-                        //温度取得成功時
-                        fTempDeg = double.Parse(sTemp) / 10;
-                        sTemp = fTempDeg.ToString("F1");
+                        double fBattVolt;
+                        //電池電圧取得成功時
+                        fBattVolt = double.Parse(sBatt) / 10;
+                        sBatt = fBattVolt.ToString("F1");
                     }
 
                     // The stored temperature field is always 25 for live readings. AddLogData
@@ -1045,9 +1045,9 @@ namespace CyroNix.Common
                         // sampling period, not the arrival time. Gaps or late notifications
                         // therefore do not shift the timeline. A period such as 1.5 s is cast to
                         // int, so 1 s is added.
-                        int ii;
-                        ii = (int)iSampling;
-                        if (ii == 0)
+                        int sec;
+                        sec = (int)iSampling;
+                        if (sec == 0)
                         {
                             int ms;
                             // A period below 1 s is converted to whole milliseconds. For example,
@@ -1057,7 +1057,7 @@ namespace CyroNix.Common
                         }
                         else
                         {
-                            m_SaveMeasDateTime = m_SaveMeasDateTime.AddSeconds(ii);
+                            m_SaveMeasDateTime = m_SaveMeasDateTime.AddSeconds(sec);
                         }
                     }
 
@@ -1067,68 +1067,68 @@ namespace CyroNix.Common
                     if (m_DeviceName == Def.ConDevice[0])
                     {
                         Data.RsvSampling[0] = int.Parse(measCmdData.Substring(15, 2));
-                        Data.StructMeasData1.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sTemp, iTemper, m_SaveMeasDateTime));
+                        Data.StructMeasData1.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sBatt, iTemper, m_SaveMeasDateTime));
 
                         if (Def.DispLimit == 1)
                         {
                             // This counts rows in the current CSV file. The first row also writes
                             // the basic-data header. After Def.MaxData rows a new numbered file is
                             // started and the count is reset.
-                            header_flg[0]++;
-                            if(header_flg[0] == 1)
+                            row_count[0]++;
+                            if(row_count[0] == 1)
                             {
                                 m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[0], (int)file_count[0], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
                             }
-                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[0], (int)file_count[0], fvalue, m_SaveMeasDateTime, sTemp);
+                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[0], (int)file_count[0], fvalue, m_SaveMeasDateTime, sBatt);
                             
-                            if (header_flg[0] == Def.MaxData)
+                            if (row_count[0] == Def.MaxData)
                             {
                                 file_count[0]++;
                                 m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[0], (int)file_count[0]);
-                                header_flg[0] = 0;
+                                row_count[0] = 0;
                             }
                         }
                     }
                     else if (m_DeviceName == Def.ConDevice[1])
                     {
                         Data.RsvSampling[1] = int.Parse(measCmdData.Substring(15, 2));
-                        Data.StructMeasData2.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sTemp, iTemper, m_SaveMeasDateTime));
+                        Data.StructMeasData2.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sBatt, iTemper, m_SaveMeasDateTime));
 
                         if (Def.DispLimit == 1)
                         {
-                            header_flg[1]++;
-                            if (header_flg[1] == 1)
+                            row_count[1]++;
+                            if (row_count[1] == 1)
                             {
                                 m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[1], (int)file_count[1], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
                             }
-                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[1], (int)file_count[1], fvalue, m_SaveMeasDateTime, sTemp);
+                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[1], (int)file_count[1], fvalue, m_SaveMeasDateTime, sBatt);
 
-                            if (header_flg[1] == Def.MaxData)
+                            if (row_count[1] == Def.MaxData)
                             {
                                 file_count[1]++;
                                 m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[1], (int)file_count[1]);
-                                header_flg[1] = 0;
+                                row_count[1] = 0;
                             }
                         }
                     }
                     else if (m_DeviceName == Def.ConDevice[2])
                     {
                         Data.RsvSampling[2] = int.Parse(measCmdData.Substring(15, 2));
-                        Data.StructMeasData3.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sTemp, iTemper, m_SaveMeasDateTime));
+                        Data.StructMeasData3.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sBatt, iTemper, m_SaveMeasDateTime));
                         if (Def.DispLimit == 1)
                         {
-                            header_flg[2]++;
-                            if (header_flg[2] == 1)
+                            row_count[2]++;
+                            if (row_count[2] == 1)
                             {
                                 m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[2], (int)file_count[2], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
                             }
-                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[2], (int)file_count[2], fvalue, m_SaveMeasDateTime, sTemp);
+                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[2], (int)file_count[2], fvalue, m_SaveMeasDateTime, sBatt);
 
-                            if (header_flg[2] == Def.MaxData)
+                            if (row_count[2] == Def.MaxData)
                             {
                                 file_count[2]++;
                                 m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[2], (int)file_count[2]);
-                                header_flg[2] = 0;
+                                row_count[2] = 0;
                             }
 
                         }
@@ -1136,21 +1136,21 @@ namespace CyroNix.Common
                     else
                     {
                         Data.RsvSampling[3] = int.Parse(measCmdData.Substring(15, 2));
-                        Data.StructMeasData4.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sTemp, iTemper, m_SaveMeasDateTime));
+                        Data.StructMeasData4.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sBatt, iTemper, m_SaveMeasDateTime));
                         if (Def.DispLimit == 1)
                         {
-                            header_flg[3]++;
-                            if (header_flg[3] == 1)
+                            row_count[3]++;
+                            if (row_count[3] == 1)
                             {
                                 m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[3], (int)file_count[3], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
                             }
-                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[3], (int)file_count[3], fvalue, m_SaveMeasDateTime, sTemp);
+                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[3], (int)file_count[3], fvalue, m_SaveMeasDateTime, sBatt);
 
-                            if (header_flg[3] == Def.MaxData)
+                            if (row_count[3] == Def.MaxData)
                             {
                                 file_count[3]++;
                                 m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[3], (int)file_count[3]);
-                                header_flg[3] = 0;
+                                row_count[3] = 0;
                             }
                         }
                     }
@@ -1230,14 +1230,14 @@ namespace CyroNix.Common
                     //状態取得（合格・不合格など）
                     chState = char.Parse(measCmdData.Substring(7, 1));
 
-                    //温度取得
-                    string sTemp = measCmdData.Substring(8, 2);
-                    if (sTemp != "--")
+                    //電池電圧取得
+                    string sBatt = measCmdData.Substring(8, 2);
+                    if (sBatt != "--")
                     {
-                        double fTempDeg;
-                        //温度取得成功時
-                        fTempDeg = double.Parse(sTemp) / 10;
-                        sTemp = fTempDeg.ToString("F1");
+                        double fBattVolt;
+                        //電池電圧取得成功時
+                        fBattVolt = double.Parse(sBatt) / 10;
+                        sBatt = fBattVolt.ToString("F1");
                     }
 
                     //圧力
@@ -1302,9 +1302,9 @@ namespace CyroNix.Common
                     }
                     else
                     {
-                        int ii;
-                        ii = (int)iSampling;
-                        if (ii == 0)
+                        int sec;
+                        sec = (int)iSampling;
+                        if (sec == 0)
                         {
                             int ms;
                             ms = (int)(iSampling * 1000);
@@ -1312,14 +1312,14 @@ namespace CyroNix.Common
                         }
                         else
                         {
-                            m_SaveMeasDateTime = m_SaveMeasDateTime.AddSeconds(ii);
+                            m_SaveMeasDateTime = m_SaveMeasDateTime.AddSeconds(sec);
                         }
                     }
 
                     Data.RsvMeasDataCount[0]++;
                     m_IntervalCount++;
 
-                    Data.StructMeasData1.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sTemp, iTemper, m_SaveMeasDateTime));
+                    Data.StructMeasData1.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sBatt, iTemper, m_SaveMeasDateTime));
 
                     status = true;
                 }
@@ -1365,11 +1365,11 @@ namespace CyroNix.Common
         {
             bool status = false;
 
-            string CheckBCC = MadeRcvBCC(rcvCmdData);
+            string madeBCC = MadeRcvBCC(rcvCmdData);
 
-            string hedBCC = rcvCmdData.Substring(rcvCmdData.Length - 2, 2);
+            string rcvBCC = rcvCmdData.Substring(rcvCmdData.Length - 2, 2);
 
-            if (CheckBCC.CompareTo(hedBCC) == 0)
+            if (madeBCC.CompareTo(rcvBCC) == 0)
             {
                 status = true;
             }
