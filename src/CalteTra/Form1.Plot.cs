@@ -1020,15 +1020,15 @@ namespace CalteTra
                 RectangleF pageBounds = e.Graphics.VisibleClipBounds.IsEmpty ? e.MarginBounds : e.Graphics.VisibleClipBounds;
                 if (screenBmp.Width > pageBounds.Width)   // 横幅を超えている？
                 {
-                    scale = (float)pageBounds.Width / (float)(screenBmp.Width);
+                    scale = pageBounds.Width / screenBmp.Width;
                 }
-                if ((float)((float)(screenBmp.Height + topMargin) * scale) > (float)pageBounds.Height)
+                if ((screenBmp.Height + topMargin) * scale > pageBounds.Height)
                 {
-                    scale = (float)pageBounds.Height / (float)(screenBmp.Height + topMargin);
+                    scale = pageBounds.Height / (screenBmp.Height + topMargin);
                 }
                 // The image is drawn 20 units down from the top of the page, and that margin was
                 // already counted when the height was fitted.
-                e.Graphics.DrawImage(screenBmp, 0, topMargin, (float)(screenBmp.Width * scale), (float)(screenBmp.Height * scale));
+                e.Graphics.DrawImage(screenBmp, 0, topMargin, screenBmp.Width * scale, screenBmp.Height * scale);
             }
             catch (Exception ex)
             {

@@ -247,12 +247,12 @@ namespace CalteTra
         /// </summary>
         private void InitRangeMenu()
         {
-            if ((int)Def.RangeSelect == (int)Def.RangeEnum.RangeDeviceSet)
+            if (Def.RangeSelect == (int)Def.RangeEnum.RangeDeviceSet)
             {
                 MenuSensorRange_DeviceSet.Checked = true;
                 return;
             }
-            else if ((int)Def.RangeSelect == (int)Def.RangeEnum.AutoRange)
+            else if (Def.RangeSelect == (int)Def.RangeEnum.AutoRange)
             {
                 MenuSensorRange_Auto.Checked = true;
                 return;
@@ -592,7 +592,7 @@ namespace CalteTra
                 else
                 {
                     // モニタ単位 2023/06/08 無しの場合は「--」を設定する。
-                    LblUnit.Text = ((string)(Def.DispUnitName())) == "無し" ? "--" : Def.DispUnitName();
+                    LblUnit.Text = Def.DispUnitName() == "無し" ? "--" : Def.DispUnitName();
 
                 }
                 SetPlotLabelYTitle (csvMode);

@@ -492,7 +492,7 @@ namespace CalteTra
         private string DecimalPointFormat
         {
             // Outside CSV mode the format is always taken for index 0.
-            get { return CsvMode ? CsvDecimalPointFormat : Def.GetDecimalPointFormat((ushort)0); }
+            get { return CsvMode ? CsvDecimalPointFormat : Def.GetDecimalPointFormat(0); }
         }
 
         /// <summary>

@@ -278,7 +278,7 @@ namespace Win10MultiPeripheralsSample
 
         private void CmbBoxOutputTiming_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Mode.Mode1WriteData.OutputTiming = (short)this.CmbBoxOutputTiming.SelectedIndex;
+            Mode.Mode1WriteData.OutputTiming = this.CmbBoxOutputTiming.SelectedIndex;
 
             ChangeMode1(true);
         }

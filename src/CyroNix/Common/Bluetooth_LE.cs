@@ -945,7 +945,7 @@ namespace CyroNix.Common
 
                     if (dec_place != -1)
                     {
-                        Data.DecPoint[ch_num] = (short)dec_place;
+                        Data.DecPoint[ch_num] = dec_place;
                     }
                     else
                     {
@@ -1077,14 +1077,14 @@ namespace CyroNix.Common
                             row_count[0]++;
                             if(row_count[0] == 1)
                             {
-                                m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[0], (int)file_count[0], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
+                                m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[0], file_count[0], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
                             }
-                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[0], (int)file_count[0], fvalue, m_SaveMeasDateTime, sBatt);
+                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[0], file_count[0], fvalue, m_SaveMeasDateTime, sBatt);
                             
                             if (row_count[0] == Def.MaxData)
                             {
                                 file_count[0]++;
-                                m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[0], (int)file_count[0]);
+                                m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[0], file_count[0]);
                                 row_count[0] = 0;
                             }
                         }
@@ -1099,14 +1099,14 @@ namespace CyroNix.Common
                             row_count[1]++;
                             if (row_count[1] == 1)
                             {
-                                m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[1], (int)file_count[1], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
+                                m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[1], file_count[1], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
                             }
-                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[1], (int)file_count[1], fvalue, m_SaveMeasDateTime, sBatt);
+                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[1], file_count[1], fvalue, m_SaveMeasDateTime, sBatt);
 
                             if (row_count[1] == Def.MaxData)
                             {
                                 file_count[1]++;
-                                m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[1], (int)file_count[1]);
+                                m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[1], file_count[1]);
                                 row_count[1] = 0;
                             }
                         }
@@ -1120,14 +1120,14 @@ namespace CyroNix.Common
                             row_count[2]++;
                             if (row_count[2] == 1)
                             {
-                                m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[2], (int)file_count[2], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
+                                m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[2], file_count[2], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
                             }
-                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[2], (int)file_count[2], fvalue, m_SaveMeasDateTime, sBatt);
+                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[2], file_count[2], fvalue, m_SaveMeasDateTime, sBatt);
 
                             if (row_count[2] == Def.MaxData)
                             {
                                 file_count[2]++;
-                                m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[2], (int)file_count[2]);
+                                m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[2], file_count[2]);
                                 row_count[2] = 0;
                             }
 
@@ -1142,14 +1142,14 @@ namespace CyroNix.Common
                             row_count[3]++;
                             if (row_count[3] == 1)
                             {
-                                m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[3], (int)file_count[3], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
+                                m_csv.MadeMeasCsvFileBasicDataAdd(Def.CsvFileName + "-" + Def.ConDevice[3], file_count[3], m_SaveMeasDateTime, iSampling, 100.0, -100.0, sUnit, Def.Coefficient, chState);
                             }
-                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[3], (int)file_count[3], fvalue, m_SaveMeasDateTime, sBatt);
+                            m_csv.MadeMeasCsvFileLimitAdd(Def.CsvFileName + "-" + Def.ConDevice[3], file_count[3], fvalue, m_SaveMeasDateTime, sBatt);
 
                             if (row_count[3] == Def.MaxData)
                             {
                                 file_count[3]++;
-                                m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[3], (int)file_count[3]);
+                                m_csv.MadeMeasCsvFileLimit(Def.CsvFileName + "-" + Def.ConDevice[3], file_count[3]);
                                 row_count[3] = 0;
                             }
                         }
@@ -1214,7 +1214,7 @@ namespace CyroNix.Common
                     if (dec_place != -1)
                     {
                         // Log data is always recorded on channel 0, whichever device sent it.
-                        Data.DecPoint[0] = (short)dec_place;
+                        Data.DecPoint[0] = dec_place;
                     }
                     else
                     {
