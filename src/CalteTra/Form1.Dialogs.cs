@@ -108,12 +108,12 @@ namespace CalteTra
             RangeMenuCheckAllReset();
             MenuSensorRange_DeviceSet.Text = "自動（機器設定）";                  // Rangeメニュー表示文字列を[機器設定]に戻す
 
-            if (Def.RangeSelect == 0)            // オリジナル(機器設定)ならそのままリターン
+            if (Def.RangeSelect == (int)Def.RangeEnum.RangeDeviceSet)            // オリジナル(機器設定)ならそのままリターン
             {
                 MenuSensorRange_DeviceSet.Checked = true;
                 return;
             }
-            else if (Def.RangeSelect == 1)  // auto
+            else if (Def.RangeSelect == (int)Def.RangeEnum.AutoRange)  // auto
             {
                 MenuSensorRange_Auto.Checked = true;
                 return;
@@ -212,7 +212,7 @@ namespace CalteTra
         {
             // A loaded CSV always starts in original-range mode, with the display range equal to
             // the range stored in the file.
-            CsvRangeSelect = 0;
+            CsvRangeSelect = (int)RangeSelectMode.AUTO;
             CsvOriginalRangeHi = rangeHi;
             CsvOriginalRangeLo = rangeLo;
             CsvDispRangeHi = rangeHi;

@@ -97,7 +97,7 @@ namespace CalteTra
                         {
                             // UnitSelect 2 makes the manually entered unit name go into the CSV in
                             // place of UnitName.
-                            if (Def.UnitSelect == 2)
+                            if (Def.UnitSelect == (int)UnitMenu.MANUAL)
                             {
                                 unitName = Def.UnitManualName;
                             }
@@ -479,8 +479,8 @@ namespace CalteTra
 
             Def.UnitName = ((ToolStripMenuItem)sender).Text;
             // UnitSelect was just set to USERSETTING, so this branch always runs whenever that
-            // value is non-zero.
-            if (Def.UnitSelect != 0)
+            // value is not AUTO.
+            if (Def.UnitSelect != (int)UnitMenu.AUTO)
             {
                 String checkUnitName = Def.UnitName;
                 if (Def.UnitName == "無し")

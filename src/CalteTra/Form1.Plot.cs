@@ -29,7 +29,7 @@ namespace CalteTra
                 txtDevName1.Text = Def.ConDevice[0];
                 txtVal1.Text = Data.StructMeasData1[Data.StructMeasData1.Count - 1].MeasData.ToString(Def.GetDecimalPointFormat(0));
                 txtBatt1.Text = Data.StructMeasData1[Data.StructMeasData1.Count - 1].Battery + "V";
-                if (Def.UnitSelect == 2)
+                if (Def.UnitSelect == (int)UnitMenu.MANUAL)
                     txtUnit1.Text = Def.UnitManualName;
                 else
                     txtUnit1.Text = Data.StructMeasData1[Data.StructMeasData1.Count - 1].Unit;
@@ -40,7 +40,7 @@ namespace CalteTra
                 txtDevName2.Text = Def.ConDevice[1];
                 txtVal2.Text = Data.StructMeasData2[Data.StructMeasData2.Count - 1].MeasData.ToString(Def.GetDecimalPointFormat(1));
                 txtBatt2.Text = Data.StructMeasData2[Data.StructMeasData2.Count - 1].Battery + "V";
-                if (Def.UnitSelect == 2)
+                if (Def.UnitSelect == (int)UnitMenu.MANUAL)
                     txtUnit2.Text = Def.UnitManualName;
                 else
                     txtUnit2.Text = Data.StructMeasData2[Data.StructMeasData2.Count - 1].Unit;
@@ -51,7 +51,7 @@ namespace CalteTra
                 txtDevName3.Text = Def.ConDevice[2];
                 txtVal3.Text = Data.StructMeasData3[Data.StructMeasData3.Count - 1].MeasData.ToString(Def.GetDecimalPointFormat(2));
                 txtBatt3.Text = Data.StructMeasData3[Data.StructMeasData3.Count - 1].Battery + "V";
-                if (Def.UnitSelect == 2)
+                if (Def.UnitSelect == (int)UnitMenu.MANUAL)
                     txtUnit3.Text = Def.UnitManualName;
                 else
                     txtUnit3.Text = Data.StructMeasData3[Data.StructMeasData3.Count - 1].Unit;
@@ -62,7 +62,7 @@ namespace CalteTra
                 txtDevName4.Text = Def.ConDevice[3];
                 txtVal4.Text = Data.StructMeasData4[Data.StructMeasData4.Count - 1].MeasData.ToString(Def.GetDecimalPointFormat(3));
                 txtBatt4.Text = Data.StructMeasData4[Data.StructMeasData4.Count - 1].Battery + "V";
-                if (Def.UnitSelect == 2)
+                if (Def.UnitSelect == (int)UnitMenu.MANUAL)
                     txtUnit4.Text = Def.UnitManualName;
                 else
                     txtUnit4.Text = Data.StructMeasData4[Data.StructMeasData4.Count - 1].Unit;
@@ -172,7 +172,7 @@ namespace CalteTra
             int dataNum = Data.StructMeasData1.Count;
 
             // 自動クリアモードの場合、収集数がデータ件数を超えたら
-            if (Def.DispLimit == 1 && dataNum > Def.DispDataCount && MeasureMode)
+            if (Def.DispLimit == (int)DataSaveMode.LIMIT && dataNum > Def.DispDataCount && MeasureMode)
             {
                 Data.ClearMeasData2();
                 // ポイント情報クリア・プロットクリア
@@ -387,7 +387,7 @@ namespace CalteTra
             }
 
             // 一周した場合
-            if (Def.DispLimit == 1 && MeasureMode)
+            if (Def.DispLimit == (int)DataSaveMode.LIMIT && MeasureMode)
             {
                 if (dataNum == Def.DispDataCount)
                 {
@@ -458,14 +458,14 @@ namespace CalteTra
         private void LblChangeAutoSetting()
         {
             // 単位自動設定
-            if (Def.UnitSelect == 0)
+            if (Def.UnitSelect == (int)UnitMenu.AUTO)
             {
                 LblUnit.Text = Def.DispUnitName() == "無し" ? "--" : Def.DispUnitName();
                 SetPlotLabelYTitle(false);
             }
 
             // サンプリング周期自動設定
-            if (Def.SamplingSelect == 0)
+            if (Def.SamplingSelect == (int)GraphSelectMode.AUTO)
             {
                 LblSampling.Text = Def.DispSamplingRate().ToString();
             }

@@ -235,7 +235,7 @@ namespace CalteTra
                 ena = true;
                 if (menuKind.Text == Def.GetSamplingName((int)Def.SamplingEnum.Sampling10))
                 {
-                    ena = (Mode.Mode1WriteData.Mode3Sensor == 1) ? true : false;
+                    ena = (Mode.Mode1WriteData.Mode3Sensor == Mode.SENSOR_DIGITAL) ? true : false;
                 }
 
                 menuKind.Enabled = ena;
@@ -942,7 +942,7 @@ namespace CalteTra
                 Def.DateNow = System.DateTime.Now;
                 Data.StartTime = Def.DateNow;
                 // デバイス設定のログ測定では計測開始押下時に該当ファイルを生成
-                if (Def.DispLimit == 1)
+                if (Def.DispLimit == (int)DataSaveMode.LIMIT)
                 {
                     MeasureMode = true;
                     m_csv.MadeMeasCsvFileLimit(string.Format("{0}-{1}", TxtWriteFileName.Text, Def.ConDevice[0]), 0);

@@ -321,15 +321,15 @@ namespace CalteTra
             // Each EtcConf bit can only turn its checkbox on. Bit 0x1 controls the average line,
             // 0x2 the upper limit, 0x4 the lower limit and 0x8 chart auto-shrink. A cleared bit
             // leaves the checkbox in its current state rather than unchecking it.
-            if ((Def.EtcConf & 0x1) != 0)
+            if ((Def.EtcConf & (int)EtcConfBit.Average) != 0)
             {
                 this.checkBoxAverage.Checked = true;
             }
-            if ((Def.EtcConf & 0x2) != 0)
+            if ((Def.EtcConf & (int)EtcConfBit.LimitUpper) != 0)
             {
                 this.checkBoxLmtUpper.Checked = true;
             }
-            if ((Def.EtcConf & 0x4) != 0)
+            if ((Def.EtcConf & (int)EtcConfBit.LimitLower) != 0)
             {
                 this.checkBoxLmtLower.Checked = true;
             }

@@ -454,7 +454,7 @@ namespace Win10MultiPeripheralsSample
             0});
             this.TxtMoveAverage.Name = "TxtMoveAverage";
             this.TxtMoveAverage.Size = new System.Drawing.Size(32, 22);
-            this.TxtMoveAverage.TabIndex = R3_DATA_LEN;
+            this.TxtMoveAverage.TabIndex = 74;
             this.TxtMoveAverage.Text = "0";
             this.TxtMoveAverage.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.TxtMoveAverage.UsedLimit = true;
@@ -1024,7 +1024,7 @@ namespace Win10MultiPeripheralsSample
             // label33
             // 
             this.label33.AutoSize = true;
-            this.label33.Location = new System.Drawing.Point(16, R3_DATA_LEN);
+            this.label33.Location = new System.Drawing.Point(16, 74);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(103, 13);
             this.label33.TabIndex = 6;
@@ -1225,7 +1225,7 @@ namespace Win10MultiPeripheralsSample
             // LblLine2
             // 
             this.LblLine2.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
-            this.LblLine2.Location = new System.Drawing.Point(RD_DATA_LEN, 232);
+            this.LblLine2.Location = new System.Drawing.Point(10, 232);
             this.LblLine2.Name = "LblLine2";
             this.LblLine2.Size = new System.Drawing.Size(361, 1);
             this.LblLine2.TabIndex = 46;
@@ -1233,7 +1233,7 @@ namespace Win10MultiPeripheralsSample
             // LblLine1
             // 
             this.LblLine1.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
-            this.LblLine1.Location = new System.Drawing.Point(RD_DATA_LEN, 165);
+            this.LblLine1.Location = new System.Drawing.Point(10, 165);
             this.LblLine1.Name = "LblLine1";
             this.LblLine1.Size = new System.Drawing.Size(361, 1);
             this.LblLine1.TabIndex = 45;
@@ -1465,7 +1465,7 @@ namespace Win10MultiPeripheralsSample
             this.LblCompOutGo.AutoSize = true;
             this.LblCompOutGo.Location = new System.Drawing.Point(16, 138);
             this.LblCompOutGo.Name = "LblCompOutGo";
-            this.LblCompOutGo.Size = new System.Drawing.Size(R1_DATA_LEN, 13);
+            this.LblCompOutGo.Size = new System.Drawing.Size(97, 13);
             this.LblCompOutGo.TabIndex = 34;
             this.LblCompOutGo.Text = "Go の出力論理：";
             this.LblCompOutGo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1518,7 +1518,7 @@ namespace Win10MultiPeripheralsSample
             this.PnlCompDirLo.Location = new System.Drawing.Point(300, 44);
             this.PnlCompDirLo.Name = "PnlCompDirLo";
             this.PnlCompDirLo.Size = new System.Drawing.Size(63, 24);
-            this.PnlCompDirLo.TabIndex = RD_DATA_LEN;
+            this.PnlCompDirLo.TabIndex = 10;
             // 
             // RdoBtnCompDirLo_Off
             // 
@@ -1689,7 +1689,7 @@ namespace Win10MultiPeripheralsSample
             this.LblCompHystHi.AutoSize = true;
             this.LblCompHystHi.Location = new System.Drawing.Point(16, 73);
             this.LblCompHystHi.Name = "LblCompHystHi";
-            this.LblCompHystHi.Size = new System.Drawing.Size(R1_DATA_LEN, 13);
+            this.LblCompHystHi.Size = new System.Drawing.Size(97, 13);
             this.LblCompHystHi.TabIndex = 2;
             this.LblCompHystHi.Text = "Hi のヒステリシス：";
             this.LblCompHystHi.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1915,7 +1915,7 @@ namespace Win10MultiPeripheralsSample
             this.TxtScaleZero.CurrencyValue = 0;
             this.TxtScaleZero.DecimalPlace = 0;
             this.TxtScaleZero.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.TxtScaleZero.Location = new System.Drawing.Point(115, R3_DATA_LEN);
+            this.TxtScaleZero.Location = new System.Drawing.Point(115, 74);
             this.TxtScaleZero.MaxValue = new decimal(new int[] {
             9999,
             0,
@@ -2019,7 +2019,7 @@ namespace Win10MultiPeripheralsSample
             this.label6.Location = new System.Drawing.Point(16, 135);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(95, 13);
-            this.label6.TabIndex = RD_DATA_LEN;
+            this.label6.TabIndex = 10;
             this.label6.Text = "マイナススケール：";
             this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -2254,7 +2254,7 @@ namespace Win10MultiPeripheralsSample
             this.LblNewCarbFull.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.LblNewCarbFull.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.LblNewCarbFull.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.LblNewCarbFull.Location = new System.Drawing.Point(160, R1_DATA_LEN);
+            this.LblNewCarbFull.Location = new System.Drawing.Point(160, 97);
             this.LblNewCarbFull.Name = "LblNewCarbFull";
             this.LblNewCarbFull.Size = new System.Drawing.Size(45, 22);
             this.LblNewCarbFull.TabIndex = 99;
@@ -2281,7 +2281,7 @@ namespace Win10MultiPeripheralsSample
             this.LblCarbZero.Location = new System.Drawing.Point(108, 70);
             this.LblCarbZero.Name = "LblCarbZero";
             this.LblCarbZero.Size = new System.Drawing.Size(45, 22);
-            this.LblCarbZero.TabIndex = R1_DATA_LEN;
+            this.LblCarbZero.TabIndex = 97;
             this.LblCarbZero.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // LblCarbFull
@@ -2290,7 +2290,7 @@ namespace Win10MultiPeripheralsSample
             this.LblCarbFull.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.LblCarbFull.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.LblCarbFull.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.LblCarbFull.Location = new System.Drawing.Point(108, R1_DATA_LEN);
+            this.LblCarbFull.Location = new System.Drawing.Point(108, 97);
             this.LblCarbFull.Name = "LblCarbFull";
             this.LblCarbFull.Size = new System.Drawing.Size(45, 22);
             this.LblCarbFull.TabIndex = 96;
@@ -2694,7 +2694,7 @@ namespace Win10MultiPeripheralsSample
             // btnAD8
             // 
             this.btnAD8.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnAD8.Location = new System.Drawing.Point(453, R1_DATA_LEN);
+            this.btnAD8.Location = new System.Drawing.Point(453, 97);
             this.btnAD8.Name = "btnAD8";
             this.btnAD8.Size = new System.Drawing.Size(56, 25);
             this.btnAD8.TabIndex = 126;
@@ -2934,7 +2934,7 @@ namespace Win10MultiPeripheralsSample
             // btnAD3
             // 
             this.btnAD3.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnAD3.Location = new System.Drawing.Point(181, R1_DATA_LEN);
+            this.btnAD3.Location = new System.Drawing.Point(181, 97);
             this.btnAD3.Name = "btnAD3";
             this.btnAD3.Size = new System.Drawing.Size(56, 25);
             this.btnAD3.TabIndex = 104;
@@ -3018,7 +3018,7 @@ namespace Win10MultiPeripheralsSample
             this.lblad1.Location = new System.Drawing.Point(72, 45);
             this.lblad1.Name = "lblad1";
             this.lblad1.Size = new System.Drawing.Size(45, 22);
-            this.lblad1.TabIndex = R1_DATA_LEN;
+            this.lblad1.TabIndex = 97;
             this.lblad1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblad2
@@ -3321,7 +3321,7 @@ namespace Win10MultiPeripheralsSample
             this.label19.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label19.Location = new System.Drawing.Point(16, 70);
             this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(R1_DATA_LEN, 12);
+            this.label19.Size = new System.Drawing.Size(97, 12);
             this.label19.TabIndex = 2;
             this.label19.Text = "プラス校正ポイント：";
             this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -3590,7 +3590,7 @@ namespace Win10MultiPeripheralsSample
             this.label25.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label25.Location = new System.Drawing.Point(175, 105);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(RD_DATA_LEN, 15);
+            this.label25.Size = new System.Drawing.Size(10, 15);
             this.label25.TabIndex = 32;
             this.label25.Text = ":";
             // 
@@ -3600,7 +3600,7 @@ namespace Win10MultiPeripheralsSample
             this.label9.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label9.Location = new System.Drawing.Point(142, 105);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(RD_DATA_LEN, 15);
+            this.label9.Size = new System.Drawing.Size(10, 15);
             this.label9.TabIndex = 31;
             this.label9.Text = ":";
             // 

@@ -723,8 +723,9 @@ namespace Win10MultiPeripheralsSample
 
         private void AnalogOutEnable()
         {
-            // When Mode3Sensor is 1, the analog-output controls are left exactly as they are.
-            if (Mode.Mode1WriteData.Mode3Sensor == 0x01)
+            // When Mode3Sensor is SENSOR_DIGITAL, the analog-output controls are left exactly as
+            // they are.
+            if (Mode.Mode1WriteData.Mode3Sensor == Mode.SENSOR_DIGITAL)
             {
                 return;
             }

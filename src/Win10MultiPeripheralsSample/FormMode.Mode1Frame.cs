@@ -268,9 +268,9 @@ namespace Win10MultiPeripheralsSample
             this.CmbBoxDisplayRate.Items.Clear();
 
             int itemNum = Def.GetSamplingRateListNum();
-            // When Mode3Sensor is 1 the list starts at entry 0. Otherwise the first entry is left
-            // out, so combo positions differ from the list index by one.
-            int i = Mode.Mode1WriteData.Mode3Sensor == 1 ? 0 : 1;
+            // When Mode3Sensor is SENSOR_DIGITAL the list starts at entry 0. Otherwise the first
+            // entry is left out, so combo positions differ from the list index by one.
+            int i = Mode.Mode1WriteData.Mode3Sensor == Mode.SENSOR_DIGITAL ? 0 : 1;
             while (i < itemNum)
             {
                 this.CmbBoxSamplingRate.Items.Add(Def.GetIndexSelectSamplingName(i));

@@ -394,7 +394,7 @@ namespace CalteTra.Tests
             Def.RangeSelect = (int)RangeSelectMode.PLUS;
             Assert.Equal(3, Def.DispRangeHi());
 
-            // Form1.cs reads EtcConf with the literals 1, 2, 4; the streaming paths test DispLimit == 1.
+            // The ini file stores EtcConf and DispLimit as these numbers.
             Assert.Equal((1, 2, 4), ((int)EtcConfBit.Average, (int)EtcConfBit.LimitUpper, (int)EtcConfBit.LimitLower));
             Assert.Equal(1, (int)DataSaveMode.LIMIT);
             Def.RangeSelect = 1;

@@ -1069,7 +1069,7 @@ namespace CyroNix.Common
                         Data.RsvSampling[0] = int.Parse(measCmdData.Substring(15, 2));
                         Data.StructMeasData1.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sBatt, iTemper, m_SaveMeasDateTime));
 
-                        if (Def.DispLimit == 1)
+                        if (Def.DispLimit == (int)DataSaveMode.LIMIT)
                         {
                             // This counts rows in the current CSV file. The first row also writes
                             // the basic-data header. After Def.MaxData rows a new numbered file is
@@ -1094,7 +1094,7 @@ namespace CyroNix.Common
                         Data.RsvSampling[1] = int.Parse(measCmdData.Substring(15, 2));
                         Data.StructMeasData2.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sBatt, iTemper, m_SaveMeasDateTime));
 
-                        if (Def.DispLimit == 1)
+                        if (Def.DispLimit == (int)DataSaveMode.LIMIT)
                         {
                             row_count[1]++;
                             if (row_count[1] == 1)
@@ -1115,7 +1115,7 @@ namespace CyroNix.Common
                     {
                         Data.RsvSampling[2] = int.Parse(measCmdData.Substring(15, 2));
                         Data.StructMeasData3.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sBatt, iTemper, m_SaveMeasDateTime));
-                        if (Def.DispLimit == 1)
+                        if (Def.DispLimit == (int)DataSaveMode.LIMIT)
                         {
                             row_count[2]++;
                             if (row_count[2] == 1)
@@ -1137,7 +1137,7 @@ namespace CyroNix.Common
                     {
                         Data.RsvSampling[3] = int.Parse(measCmdData.Substring(15, 2));
                         Data.StructMeasData4.Add(new Data.MeasDataInfo(fvalue, sUnit, chState, sBatt, iTemper, m_SaveMeasDateTime));
-                        if (Def.DispLimit == 1)
+                        if (Def.DispLimit == (int)DataSaveMode.LIMIT)
                         {
                             row_count[3]++;
                             if (row_count[3] == 1)
@@ -1161,7 +1161,7 @@ namespace CyroNix.Common
             catch (Exception ex)
             {
                 //メモリ不足の時
-                if (ex.HResult == -2147024882)
+                if (ex.HResult == Data.E_OUTOFMEMORY)
                 {
                     Data.MeasDataLimitCount = true;
                 }
@@ -1327,7 +1327,7 @@ namespace CyroNix.Common
             catch (Exception ex)
             {
                 //メモリ不足の時
-                if (ex.HResult == -2147024882)
+                if (ex.HResult == Data.E_OUTOFMEMORY)
                 {
                     Data.MeasDataLimitCount = true;
                 }

@@ -95,7 +95,7 @@ namespace CyroNix.Common
             this.m_StructCsvMeasData.Unit = "";
             // Unit comes from the argument only when UnitSelect is 2, otherwise from the first
             // data row.
-            if (Def.UnitSelect == 2)
+            if (Def.UnitSelect == (int)UnitMenu.MANUAL)
             {
                 this.m_StructCsvMeasData.Unit = unit;
             }

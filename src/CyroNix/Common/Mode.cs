@@ -140,11 +140,11 @@ namespace CyroNix.Common
             double time = 0.0;
             switch (Mode.Mode1WriteData.OutputTiming)
             {
-                case 0: //出力周期
-                case 2: //出力周期のみ＋アナログ
+                case (int)OutPutMode.SAPL: //出力周期
+                case (int)OutPutMode.ASPL: //出力周期のみ＋アナログ
                     time = Def.GetSamplingRate(Mode.Mode1WriteData.SamplingRate);
                     break;
-                case 1: //表示周期
+                case (int)OutPutMode.diSP: //表示周期
                     time = Def.GetSamplingRate(Mode.Mode1WriteData.DisplayRate);
                     break;
                 default:
@@ -163,11 +163,11 @@ namespace CyroNix.Common
             int code = 1;
             switch (Mode.Mode1WriteData.OutputTiming)
             {
-                case 0: //出力周期
-                case 2: //出力周期のみ＋アナログ
+                case (int)OutPutMode.SAPL: //出力周期
+                case (int)OutPutMode.ASPL: //出力周期のみ＋アナログ
                     code = Mode.Mode1WriteData.SamplingRate;
                     break;
-                case 1: //表示周期
+                case (int)OutPutMode.diSP: //表示周期
                     code = Mode.Mode1WriteData.DisplayRate;
                     break;
                 default:
