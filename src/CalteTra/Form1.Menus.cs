@@ -80,8 +80,6 @@ namespace CalteTra
                         // for example "run" and "dev1" give "run-dev1".
                         if (LogMode == true)
                         {
-                            String decimalStr = Def.GetDecimalPointFormat();
-
                             saved &= m_csv.MadeMeasCsvFile(this.TxtWriteFileName.Text + "-" + Def.ConDevice[0], StructMeasData1, samplingRate[0], SenserRange.Hi, SenserRange.Lo, unitName, 0);
                         }
                         else

@@ -196,7 +196,6 @@ namespace CalteTra
                 double?[] tempRawMeasValue = new double?[_max];
                 string[] tempRawBatteryValue = new string[_max];
                 int[] tempTempValue = new int[_max];
-                double[] tempAveValue = new double[_max];
                 DateTime[] tempDateTime = new DateTime[_max];
 
                 double[] tmpAveData = new double[_max];
@@ -205,7 +204,6 @@ namespace CalteTra
 
                 double coe = Def.Coefficient;
                 double dispRate = SamplingRate.DispRate;
-                double dataRate = SamplingRate.OriginalRate;
                 DateTime writeDate;                         
                 DateTime newWriteDate;
                 DateTime fileFirstDataTime = Data.StructMeasData1[0].MeasTime;

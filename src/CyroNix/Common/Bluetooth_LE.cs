@@ -238,8 +238,7 @@ namespace CyroNix.Common
         public void SendCmdW1(string data)
         {
             Util.WriteLine("[" + m_DeviceName + "]", "SendCmdW1");
-            string str = data;
-            SendWrite(str);
+            SendWrite(data);
         }
 
         /// <summary>
@@ -400,7 +399,6 @@ namespace CyroNix.Common
             if (null == m_BluetoothLeConnectedDevice)
             {
                 //# ERROR
-                _ = $"[{m_DeviceName}] Error BLE: FromIDAsync error! ID={m_TargetDeviceInfomation.Id}";
                 status = ConnectionProcessStatus.PreprocessingError;
             }
             else
@@ -455,14 +453,12 @@ namespace CyroNix.Common
                                 {
                                     BleStat.StateText = "Failed to write to CCCD. Please disconnect.";
                                     //# ERROR
-                                    _ = $"[{m_DeviceName}] Error BLE: WriteClientCharacteristicConfigurationDescriptorAsync 異常。 stats={result}";
                                     status = ConnectionProcessStatus.CCCDError;
                                 }
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
                                 BleStat.StateText = "Connection failed.";
-                                _ = "ERROR:" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString());
                                 status = ConnectionProcessStatus.CharacteristicError;
                             }
 
@@ -471,7 +467,6 @@ namespace CyroNix.Common
                         {
                             BleStat.StateText = "Connection failed.";
                             // ERROR
-                            _ = $"[{m_DeviceName}] Error BLE: GetCharacteristicsForUuidAsync(UUID_WRITE) 異常。 stats={characteristicWriteresult.Status}";
                             status = ConnectionProcessStatus.CharacteristicError;
                         }
                     }
@@ -479,14 +474,12 @@ namespace CyroNix.Common
                     {
                         BleStat.StateText = "Connection failed.";
                         // ERROR
-                        _ = $"[{m_DeviceName}] Error BLE: GetCharacteristicsForUuidAsync(UUID_NOTIFY_READ) 異常。 stats={characteristicNotifyresult.Status}";
                         status = ConnectionProcessStatus.CharacteristicError;
                     }
                 }
                 else
                 {
                     // アクセス不能　ERROR
-                    _ = $"[{m_DeviceName}] Error BLE: GetGattServicesForUuidAsync(UUID_SERVICE) 異常。 stats={servicessresult.Status}";
 
                     m_BluetoothLeConnectedDevice.Dispose();
                     m_BluetoothLeConnectedDevice = null;
@@ -546,9 +539,8 @@ namespace CyroNix.Common
                     m_BluetoothLeConnectedDevice.Dispose();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                _ = "ERROR:" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString());
             }
         }
 
@@ -781,7 +773,6 @@ namespace CyroNix.Common
                     }
                     else //受け取りデータをHOOPへ書き込む
                     {
-                        DateTime dt = DateTime.Now;//
                         m_RcvDataSave += rcvData;
 
                         // Log records are fixed 20-character blocks. Only blocks that start with a
@@ -823,9 +814,8 @@ namespace CyroNix.Common
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                _ = "ERROR:" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString());
             }
 
         }
@@ -850,7 +840,6 @@ namespace CyroNix.Common
                     {
                         BleStat.StateText = "Connection failed.";
                         //# ERROR
-                        _ = $"[{m_DeviceName}] Error BLE: WriteValueAsync(UUID_WRITE) 異常。 stats={result}";
                     }
                     else
                     {
@@ -878,7 +867,6 @@ namespace CyroNix.Common
             char chState;
             int iTemper = 0;
 
-            int sampling_rate_s = (int)Def.SamplingRate;
 
             DateTime saveDateTime;
 
@@ -1034,8 +1022,7 @@ namespace CyroNix.Common
                             // This rounds to the nearest whole step by adding half a step before
                             // truncating. With a step of 1 s (10,000,000 ticks), 12:00:00.6
                             // becomes 12:00:01.0 and 12:00:00.4 becomes 12:00:00.0.
-                            DateTime edt = new DateTime(((dt.Ticks + (nDispSec >> 1)) - (dt.Ticks + (nDispSec >> 1)) % nDispSec), dt.Kind);
-                            saveDateTime = edt;
+                            saveDateTime = new DateTime(((dt.Ticks + (nDispSec >> 1)) - (dt.Ticks + (nDispSec >> 1)) % nDispSec), dt.Kind);
                             m_SaveMeasDateTime = saveDateTime;
                         }
                     }
@@ -1165,7 +1152,6 @@ namespace CyroNix.Common
                 {
                     Data.MeasDataLimitCount = true;
                 }
-                _ = "ERROR(AddMeasData):" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString());
             }
              
             return status;
@@ -1181,7 +1167,6 @@ namespace CyroNix.Common
             char chState;
             int iTemper = 0;
 
-            int sampling_rate_s = (int)Def.SamplingRate;
 
             DateTime saveDateTime;
 
@@ -1295,8 +1280,7 @@ namespace CyroNix.Common
                                 // 1s単位の場合＝10000000tick
                                 nDispSec = 10000000;
                             }
-                            DateTime edt = new DateTime(((dt.Ticks + (nDispSec >> 1)) - (dt.Ticks + (nDispSec >> 1)) % nDispSec), dt.Kind);
-                            saveDateTime = edt;
+                            saveDateTime = new DateTime(((dt.Ticks + (nDispSec >> 1)) - (dt.Ticks + (nDispSec >> 1)) % nDispSec), dt.Kind);
                             m_SaveMeasDateTime = saveDateTime;
                         }
                     }
@@ -1331,7 +1315,6 @@ namespace CyroNix.Common
                 {
                     Data.MeasDataLimitCount = true;
                 }
-                _ = "ERROR(AddMeasData):" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString());
             }
 
             return status;
@@ -1406,9 +1389,8 @@ namespace CyroNix.Common
                 Rcvbcc = Rcvbcc.Substring(Rcvbcc.Length - 2, 2);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                _ = "ERROR(MadeBCC):" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString());
             }
 
             return Rcvbcc;
@@ -1436,9 +1418,8 @@ namespace CyroNix.Common
                 Sndbcc = Sndbcc.Substring(Sndbcc.Length - 2, 2);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                _ = "ERROR(MadeBCC):" + ex.Message + ", " + ex.Source + ", " + (ex.TargetSite?.ToString());
             }
 
             return Sndbcc;
