@@ -46,7 +46,7 @@ namespace CalteTra
                     ChangeBtnSaveCsvEnable();
                 }
             }
-            catch (Exception ex){ Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { ShowError(ex); }
         }
 
         private void MenuAvarage_Click(object sender, EventArgs e)
@@ -64,7 +64,7 @@ namespace CalteTra
                     CreatePlotData();
                 }
             }
-            catch (Exception ex) { Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { ShowError(ex); }
         }
 
         private void MenuCoefficient_Click(object sender, EventArgs e)
@@ -80,7 +80,7 @@ namespace CalteTra
                     CreatePlotData();
                 }
             }
-            catch (Exception ex) { Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { ShowError(ex); }
         }
 
         private void MenuLimitSetiing_Click(object sender, EventArgs e)
@@ -420,7 +420,7 @@ namespace CalteTra
                 m_formBle.BleLogStart();
                 DispProgressDialog();
             }
-            catch (Exception ex) { Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { ShowError(ex); }
         }
 
         #region プログレスバー　
@@ -531,7 +531,7 @@ namespace CalteTra
                     CreatePlotData();
                 }
             }
-            catch (Exception ex) { Log.Write(string.Concat(new[] { "ERROR:", ex.Message, ", ", ex.Source, ", ", ex.TargetSite?.ToString() })); MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { ShowError(ex); }
         }
         #endregion
         

@@ -904,8 +904,7 @@ namespace CalteTra
 #if DEBUG
                 Console.WriteLine("ERROR:" + err.Message + ", " + err.Source + ", " + err.TargetSite);
 #endif
-                Log.Write("ERROR:" + err.Message + ", " + err.Source + ", " + err.TargetSite);
-                MessageBox.Show(err.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowError(err);
             }
         }
 

@@ -1,4 +1,5 @@
 using CyroNix.Common;
+using System;
 using System.Windows.Forms;
 
 namespace CalteTra
@@ -54,6 +55,15 @@ namespace CalteTra
             SenserRange.Mode = ((CsvMode ? CsvRangeSelect : Def.RangeSelect) == (int)RangeSelectMode.MANUAL) ? 1 : 0;
             SenserRange.Hi = CsvMode ? CsvDispRangeHi : Def.DispRangeHi();
             SenserRange.Lo = CsvMode ? CsvDispRangeLo : Def.DispRangeLo();
+        }
+
+        /// <summary>
+        /// 例外をログに書き、そのメッセージを表示する
+        /// </summary>
+        private void ShowError(Exception ex)
+        {
+            Log.Write("ERROR:" + ex.Message + ", " + ex.Source + ", " + ex.TargetSite);
+            MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
