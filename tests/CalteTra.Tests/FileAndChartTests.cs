@@ -273,7 +273,7 @@ namespace CalteTra.Tests
         });
 
         // Job 22: the scroll bar moves the X axis a page at a time; a drag pans the axis and moves the bar, and
-        // never left of 0.
+        // never left of 0; after 拡大 on a later page, the next render puts the bar on the zoomed page.
         [Fact]
         public void ScrollBarAndDragMoveThePages() => Ui.Run(dir =>
         {
@@ -296,6 +296,15 @@ namespace CalteTra.Tests
             Mouse(form, "OnMouseUp", MouseButtons.Left, x + w * 3);
             Assert.Equal(0, Axes(form).XMin);
             Assert.Equal(0, bar.Value);
+
+            Ui.Call(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, 0, 2));
+            Ui.Click(form, "BtnChartExpansion");
+            Assert.Equal(12, Axes(form).XMin);
+            Ui.Get<FormsPlot>(form, "FormsPlot").Render(false, false);
+            Ui.Pump(300);
+            Ui.Call(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, bar.Value, bar.Value + 1));
+            Assert.Equal(15, Axes(form).XMin);
+            Assert.Equal(18, Axes(form).XMax);
             using (new Dialogs()) form.Close();
         });
 
