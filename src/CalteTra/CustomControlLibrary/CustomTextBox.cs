@@ -158,18 +158,26 @@ namespace CalteTra.CustomControlLibrary
             // の文字にする
             if (this.CheckedKind == InputCheckedKind.Currency)
             {
-                // Removes only the first currency sign of the current culture and all its group
-                // separators, so the box holds plain digits while it is edited. For example,
-                // "¥1,234" becomes "1234".
-                NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
-                int head = this.Text.IndexOf(format.CurrencySymbol);
-                if (head >= 0)
-                {
-                    this.Text = this.Text.Remove(head, format.CurrencySymbol.Length).Replace(format.CurrencyGroupSeparator, string.Empty);
-                }
+                // The box holds plain digits while it is edited. For example, "¥1,234" becomes "1234".
+                this.Text = RemoveCurrencySign();
             }
             // 基本の処理を実行する
             base.OnEnter(e);
+        }
+
+        /// <summary>
+        /// 通貨記号、「,」を削除した文字列。現在のカルチャの最初の通貨記号と全ての桁区切りを
+        /// 除く。通貨記号が無い場合はそのまま
+        /// </summary>
+        private string RemoveCurrencySign()
+        {
+            NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
+            int head = this.Text.IndexOf(format.CurrencySymbol);
+            if (head < 0)
+            {
+                return this.Text;
+            }
+            return this.Text.Remove(head, format.CurrencySymbol.Length).Replace(format.CurrencyGroupSeparator, string.Empty);
         }
 
         /// <summary>
@@ -476,22 +484,8 @@ namespace CalteTra.CustomControlLibrary
                 {
                     if (this.Text.Length != 0)
                     {
-                        NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
-                        int head = this.Text.IndexOf(format.CurrencySymbol);
-                        string temp = string.Empty;
-
-                        // 通貨記号、「,」を削除
-                        if (head >= 0)
-                        {
-                            temp = this.Text.Remove(head, format.CurrencySymbol.Length).Replace(format.CurrencyGroupSeparator, string.Empty);
-                        }
-                        else
-                        {
-                            temp = this.Text;
-                        }
-
                         // Int型に変換して返す
-                        return int.Parse(temp);
+                        return int.Parse(RemoveCurrencySign());
                     }
                 }
 
@@ -770,19 +764,7 @@ namespace CalteTra.CustomControlLibrary
                         break;
                     case InputCheckedKind.Currency:
                         // 通貨
-                        NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
-                        int  head = this.Text.IndexOf(format.CurrencySymbol);
-                        string temp = string.Empty;
-
-                        // 通貨記号、「,」を削除
-                        if (head >= 0)
-                        {
-                            temp = this.Text.Remove(head, format.CurrencySymbol.Length).Replace(format.CurrencyGroupSeparator, string.Empty);
-                        }
-                        else
-                        {
-                            temp = this.Text;
-                        }
+                        string temp = RemoveCurrencySign();
 
                         // 通貨入力文字のチェック
                         Regex regCurrency = new Regex(@"^[0-9]+$");
